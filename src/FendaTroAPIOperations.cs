@@ -109,7 +109,7 @@ namespace FendaTro
         /// Sends the JSON body as PUT. A successful favourite deletion reloads the room directory
         /// instead of notifying.
         /// </summary>
-        public static async Task APIPut(string endpoint, StringContent fields)
+        public static async Task APIPut(string endpoint, HttpContent fields)
         {
             if (FendaTroSessionManager.IsClientSessionActive())
             {
@@ -202,7 +202,7 @@ namespace FendaTro
         /// Sends the JSON body as POST. A created favourite redraws the room list from the reply
         /// instead of showing a notice.
         /// </summary>
-        public static async Task APIPost(string endpoint, StringContent fields)
+        public static async Task APIPost(string endpoint, HttpContent fields)
         {
             if (FendaTroSessionManager.IsClientSessionActive())
             {

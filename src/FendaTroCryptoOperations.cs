@@ -20,7 +20,8 @@ namespace FendaTro
         #region Variables
         /// <summary>
         /// Only the server's public half is embedded, so the client can wrap data for the server
-        /// but can never unwrap what it wraps.
+        /// but can never unwrap what it wraps. The key in use is the ServerPublicKey setting, whose
+        /// default is this text.
         /// </summary>
         private const string PUBLIC_KEY = "<RSAKeyValue><Modulus>ldvn4BQSx5QK17HkIVgdWN3mHDz60a/uOQFhZsnPt+mzBaqeKIGsCZk5COVKaBy0qQQX36hwTCxpWoMx+XHlvtlkT8Bh2nbonqSS3AXykhqwaHz03bY1fCYJbWe6+mTwT+8HMbgpFyr8CzkFAHgjaHmMfzRuPc5UjQlZIKADwMJwdkn4ULpe+2nLGOHGjLSpqxF7LCFbXIE+LqUFW7V6bTtliy0yefmIHXId1TRw6GWhW7OzFprtZ1y8YjADonND5ZOOzdpn0wgcFXn28W/bzDuvpi2hcH2Hj7qBKGELvC83YYqpEiKXDxStMFM8o6U56a+Nm7CbT3AJtu8+0fcnFQ==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
         #endregion
@@ -85,7 +86,7 @@ namespace FendaTro
                 // Read-only is set before publishing so no later code can append to the stored
                 // key.
                 secureString.MakeReadOnly();
-                rsa.FromXmlString(PUBLIC_KEY);
+                rsa.FromXmlString(global::FendaTro.Properties.Settings.Default.ServerPublicKey);
                 // The key is published only once the public key has loaded, but before encryption;
                 // if Encrypt throws, the stored key has already been replaced.
                 FendaTroSessionManager.ClientPrivateKey = secureString;
@@ -225,7 +226,7 @@ namespace FendaTro
 
             try
             {
-                rsa.FromXmlString(PUBLIC_KEY);
+                rsa.FromXmlString(global::FendaTro.Properties.Settings.Default.ServerPublicKey);
                 return Convert.ToBase64String(rsa.Encrypt(Encoding.UTF8.GetBytes(data), true));
             }
             catch (Exception e)

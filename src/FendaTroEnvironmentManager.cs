@@ -70,7 +70,7 @@ namespace FendaTro
         /// All endpoints below are built from this base once at type initialization; changing it
         /// moves every service and API call together.
         /// </summary>
-        public static readonly string SERVICE_DOMAIN = "https://www.chatservice.example";
+        public static readonly string SERVICE_DOMAIN = global::FendaTro.Properties.Settings.Default.ServiceDomain;
 
         public static readonly string SERVICE_REGISTER = SERVICE_DOMAIN + "/chat/register";
 

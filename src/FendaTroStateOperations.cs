@@ -83,7 +83,7 @@ namespace FendaTro
                 return;
             }
 
-            if (FrmClient.formClient.PeldaNorDisconnect == null)
+            if (FrmClient.formClient.VPlacesDisconnect == null)
             {
                 FendaTroNotificationOperations.ShowLogNotification("Client failed to go into an online state: Unable to find disconnect menu control.");
                 return;
@@ -98,7 +98,7 @@ namespace FendaTro
             FrmClient.formClient.ClientConnectionStatus.Image = global::FendaTro.Properties.Resources.online;
             FrmClient.formClient.ClientConnectionStatus.Text = "Connected to " + global::FendaTro.Properties.Settings.Default.ServerAddress + ":" + global::FendaTro.Properties.Settings.Default.ServerPort;
             FrmClient.formClient.ClientNetworkStatus.Text = "Online";
-            FrmClient.formClient.PeldaNorDisconnect.Enabled = true;
+            FrmClient.formClient.VPlacesDisconnect.Enabled = true;
             FrmClient.formClient.TxtGlobal.Enabled = true;
 
             FendaTroChatOperations.WriteChatroomBanner(FrmClient.formClient.GlobalBox, "Welcome to ", "Global Chat");

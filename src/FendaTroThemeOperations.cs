@@ -159,9 +159,9 @@ namespace FendaTro
 
         public static void ThemeClientLogo()
         {
-            if (global::FendaTro.Properties.Settings.Default.ThemeLogo == "PeldaNorDefault")
+            if (global::FendaTro.Properties.Settings.Default.ThemeLogo == "VPlacesDefault")
             {
-                FendaTroUtilityOperations.UpdateLogoImage(global::FendaTro.Properties.Resources.PeldaNorDefault2);
+                FendaTroUtilityOperations.UpdateLogoImage(global::FendaTro.Properties.Resources.VPlacesDefault2);
             }
         }
 
@@ -207,7 +207,7 @@ namespace FendaTro
                 new KeyValuePair<string, string>("ChatWindowForeColor", "#E5E9F0"),
                 new KeyValuePair<string, string>("ChatroomBannerForeColor", "#E5E9F0"),
                 new KeyValuePair<string, string>("ChatroomBannerRoomNameForeColor", "#EBCB8B"),
-                new KeyValuePair<string, string>("ChatMessageRoomJoinColor", "#A3BE8C"),
+                new KeyValuePair<string, string>("ChatMessageRoomNotificationColor", "#A3BE8C"),
                 new KeyValuePair<string, string>("RoomListForeColor", "#E5E9F0"),
                 new KeyValuePair<string, string>("ListViewForeColor", "#E5E9F0"),
                 new KeyValuePair<string, string>("ButtonForeColor", "#E5E9F0"),

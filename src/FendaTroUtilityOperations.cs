@@ -134,7 +134,7 @@ namespace FendaTro
                 return;
             }
 
-            JsonObject request = FendaTroSendOperations.SendChatroomJoinRequest(name, URL, null);
+            string request = FendaTroSendOperations.SendChatroomJoinRequest(name, URL, null);
             FendaTroNetworkOperations.ClientSend(request);
         }
         /// <summary>

@@ -39,7 +39,7 @@ namespace FendaTro
                 string.IsNullOrWhiteSpace(selectedUser) == false && string.IsNullOrWhiteSpace(txtActionReason.Text.Trim()) == false)
             {
                 FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendServerKickRequest(selectedUser, txtActionReason.Text.Trim()));
-                txtBroadcastMessage.Clear();
+                txtActionReason.Clear();
             }
         }
 
