@@ -1,0 +1,24 @@
+// Stand-in (replacement) for the product's chat server and web service, written for local runs and tests.
+// Usage: dotnet run --project stubs/ChatService -- [--chat-port 18888] [--http-port 18080]
+// Prints "ChatService ready ..." once the TCP chat listener and the HTTP service are both up.
+using System.Net;
+using System.Net.Sockets;
+using ChatService;
+
+int Port(string name, int fallback) => Array.IndexOf(args, name) is var i and >= 0 && i + 1 < args.Length ? int.Parse(args[i + 1]) : fallback;
+int chatPort = Port("--chat-port", 18888), httpPort = Port("--http-port", 18080);
+
+var store = new Store($"http://127.0.0.1:{httpPort}", Path.Combine(AppContext.BaseDirectory, "seed.json"));
+Wire.LoadKey(Path.Combine(AppContext.BaseDirectory, "server-private-key.xml"));
+
+var builder = WebApplication.CreateSlimBuilder();
+builder.Logging.SetMinimumLevel(LogLevel.Warning);
+builder.WebHost.UseUrls(store.BaseUrl);
+var app = builder.Build();
+WebService.Map(app, store);
+await app.StartAsync();
+
+var listener = new TcpListener(IPAddress.Loopback, chatPort);
+listener.Start();
+Console.WriteLine($"ChatService ready: chat 127.0.0.1:{chatPort}, web {store.BaseUrl}");
+await new ChatServer(store).Run(listener);
