@@ -21,4 +21,5 @@ await app.StartAsync();
 var listener = new TcpListener(IPAddress.Loopback, chatPort);
 listener.Start();
 Console.WriteLine($"ChatService ready: chat 127.0.0.1:{chatPort}, web {store.BaseUrl}");
-await new ChatServer(store).Run(listener);
+// Ends when the host stops (Ctrl+C, SIGTERM).
+await Task.WhenAny(new ChatServer(store).Run(listener), app.WaitForShutdownAsync());

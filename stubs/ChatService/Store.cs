@@ -43,6 +43,7 @@ class Store
     public readonly List<OfflineIm> OfflineIms = [];
     public readonly Dictionary<string, (byte[] Data, string Type)> Avatars = new(StringComparer.OrdinalIgnoreCase);
     public readonly List<Client> Clients = [];
+    public readonly Room Lobby;
 
     public Store(string baseUrl, string seedFile)
     {
@@ -53,12 +54,12 @@ class Store
         foreach (var r in seed.Rooms) r.Url = BaseUrl + r.Url;
         Rooms = seed.Rooms;
         Announcements = seed.Announcements;
+        Lobby = FindRoom(BaseUrl + LobbyPath)!;
     }
 
     // Rooms are keyed by URL: surrounding '/' trimmed, case-insensitive.
     public static string Key(string url) => url.Trim().Trim('/').ToLowerInvariant();
     public Room? FindRoom(string url) => Rooms.FirstOrDefault(r => Key(r.Url) == Key(url));
-    public Room Lobby => FindRoom(BaseUrl + LobbyPath)!;
     public bool IsLobby(Room? r) => r == Lobby;
     public int Chatters(Room r) => Clients.Count(c => c.Room == r);
 
