@@ -31,7 +31,7 @@ namespace FendaTro.Tests
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
             int chatPort = FreePort(), httpPort = FreePort();
-            service = Process.Start(new ProcessStartInfo("dotnet", $"run --no-build --project \"{Path.Combine(root, "stubs", "ChatService")}\" -- --chat-port {chatPort} --http-port {httpPort}")
+            service = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(root, "stubs", "ChatService", "bin", "Debug", "net10.0", "ChatService.dll")}\" --chat-port {chatPort} --http-port {httpPort}")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
