@@ -420,6 +420,7 @@ namespace FendaTro
             {
                 FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendChatroomJoinRequest(chatroomName, chatroomURL, session_password_input));
             }
+            else FendaTroStateOperations.ShowBadChatroomPasswordState();
         }
 
         /// <summary>
