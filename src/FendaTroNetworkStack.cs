@@ -50,7 +50,8 @@ namespace FendaTro
                     }
                     try
                     {
-                        clientSocket.Connect(remoteEndPoint);
+                        // Host and port rather than the DnsEndPoint itself, which Mono cannot connect to.
+                        clientSocket.Connect(remoteEndPoint.Host, remoteEndPoint.Port);
                     }
                     catch (SocketException connectException)
                     {
