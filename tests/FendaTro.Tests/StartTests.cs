@@ -21,7 +21,7 @@ namespace FendaTro.Tests
 
             Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.LstRoomList.Nodes.Cast<TreeNode>()
                 .SelectMany(category => category.Nodes.Cast<TreeNode>()).Any(node => node.Text.Contains(ClientFixture.Username))));
-            Assert.Equal("Online", ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text));
+            Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.Enabled));
         }
     }
 }
