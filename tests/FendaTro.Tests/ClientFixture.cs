@@ -102,9 +102,13 @@ namespace FendaTro.Tests
             var handler = new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() };
             using var http = new HttpClient(handler);
             var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = username, ["password"] = "password1" });
-            http.PostAsync(FendaTroEnvironmentManager.SERVICE_REGISTER, form).Result.Dispose();
             var uri = new Uri(FendaTroEnvironmentManager.SERVICE_DOMAIN);
-            Cookie cookie = handler.CookieContainer.GetCookies(uri).Cast<Cookie>().Single(c => c.Name == "vpsession");
+            http.PostAsync(FendaTroEnvironmentManager.SERVICE_REGISTER, form).Result.Dispose();
+            if (handler.CookieContainer.GetCookies(uri)["vpsession"] == null)
+            {
+                http.PostAsync(FendaTroEnvironmentManager.SERVICE_LOGIN, form).Result.Dispose();
+            }
+            Cookie cookie = handler.CookieContainer.GetCookies(uri)["vpsession"];
             string folder = Environment.GetEnvironmentVariable("WEBVIEW2_USER_DATA_FOLDER").Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "cookies.txt"), $"{uri.Host}\tFALSE\t/\tFALSE\t0\tvpsession\t{cookie.Value}\n");
