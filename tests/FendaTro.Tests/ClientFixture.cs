@@ -20,6 +20,7 @@ namespace FendaTro.Tests
     {
         public static Uri StartSource;
         public static bool StartOnline;
+        public static int ChatPort;
         private readonly Process service;
         private readonly Thread uiThread;
 
@@ -30,7 +31,7 @@ namespace FendaTro.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
-            int chatPort = FreePort(), httpPort = FreePort();
+            int chatPort = ChatPort = FreePort(), httpPort = FreePort();
             service = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(root, "stubs", "ChatService", "bin", "Debug", "net10.0", "ChatService.dll")}\" --chat-port {chatPort} --http-port {httpPort}")
             {
                 UseShellExecute = false,
@@ -99,20 +100,26 @@ namespace FendaTro.Tests
 
         private static void SignIn(string username)
         {
+            var uri = new Uri(FendaTroEnvironmentManager.SERVICE_DOMAIN);
+            string folder = Environment.GetEnvironmentVariable("WEBVIEW2_USER_DATA_FOLDER").Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "cookies.txt"), $"{uri.Host}\tFALSE\t/\tFALSE\t0\tvpsession\t{Token(username)}\n");
+            UI(() => FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, FendaTroEnvironmentManager.SERVICE_LOGIN));
+        }
+
+        /// <summary>Registers the user on the web service's sign-in page (or logs in if taken) and returns its session token.</summary>
+        public static string Token(string username, string password = "password1")
+        {
             var handler = new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() };
             using var http = new HttpClient(handler);
-            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = username, ["password"] = "password1" });
+            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = username, ["password"] = password });
             var uri = new Uri(FendaTroEnvironmentManager.SERVICE_DOMAIN);
             http.PostAsync(FendaTroEnvironmentManager.SERVICE_REGISTER, form).Result.Dispose();
             if (handler.CookieContainer.GetCookies(uri)["vpsession"] == null)
             {
                 http.PostAsync(FendaTroEnvironmentManager.SERVICE_LOGIN, form).Result.Dispose();
             }
-            Cookie cookie = handler.CookieContainer.GetCookies(uri)["vpsession"];
-            string folder = Environment.GetEnvironmentVariable("WEBVIEW2_USER_DATA_FOLDER").Replace('\\', Path.DirectorySeparatorChar);
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "cookies.txt"), $"{uri.Host}\tFALSE\t/\tFALSE\t0\tvpsession\t{cookie.Value}\n");
-            UI(() => FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, FendaTroEnvironmentManager.SERVICE_LOGIN));
+            return handler.CookieContainer.GetCookies(uri)["vpsession"].Value;
         }
 
         private static int FreePort()
