@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -10,12 +9,14 @@ namespace FendaTro.Tests
     [Collection("client")]
     public class BingoTests
     {
-        private static byte[] Logo() => ClientFixture.UI(() =>
+        private static byte[] Png()
         {
             using var png = new MemoryStream();
             FrmClient.formClient.SmallLogo.Image.Save(png, ImageFormat.Png);
             return png.ToArray();
-        });
+        }
+
+        private static byte[] Logo() => ClientFixture.UI(Png);
 
         [Fact]
         public void BingoNightShowsTheCalledBallUntilTheUserLeaves()
@@ -28,8 +29,11 @@ namespace FendaTro.Tests
             byte[] bingoLogo = Logo();
             Assert.NotEqual(logo, bingoLogo);
 
-            IMTests.FromServer("vpchat_send_bingo_ball", new { bingo_ball = "B-12" });
-            Assert.NotEqual(bingoLogo, Logo());
+            using (var host = Peer.SignIn("staff", "staffpass"))
+            {
+                host.Send("vpchat_request_bingo_ball_update", new { bingo_ball = "B-12" });
+            }
+            Assert.True(ClientFixture.WaitFor(() => !Png().SequenceEqual(bingoLogo)), "the called ball was not shown");
 
             IMTests.Join("/room/official/lobby");
             Assert.False(ClientFixture.UI(() => FendaTroBingoOperations.isBingoModeEnabled));

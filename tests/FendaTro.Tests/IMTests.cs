@@ -1,6 +1,4 @@
-using System;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace FendaTro.Tests
@@ -8,12 +6,6 @@ namespace FendaTro.Tests
     [Collection("client")]
     public class IMTests
     {
-        /// <summary>A message as the chat server sends it before encryption: gzip and base64 in an envelope.</summary>
-        internal static void FromServer(string type, object parameters) => ClientFixture.UI(() => FendaTroCommandRouter.RouteCommand(JsonConvert.SerializeObject(new
-        {
-            response = new { sender = "server", encrypted = false, unencrypted_command = Convert.ToBase64String(FendaTroUtilityOperations.CompressData(JsonConvert.SerializeObject(new { type, parameters }))) }
-        })));
-
         /// <summary>Joins the room at the path as the URL box would and waits until the client shows it.</summary>
         internal static void Join(string path)
         {
@@ -34,32 +26,44 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void ReceivedInstantMessageOpensItsTabMarkedUnread()
+        public void AnInstantMessageOpensItsTabMarkedUnreadAndTheReplyReachesTheSender()
         {
             ClientFixture.SignedIn();
+            using var alice = Peer.SignIn("alice");
             string group = FendaTroIMOperations.CreateInstantMessageGroupName("alice", ClientFixture.Username);
 
-            FromServer("vpchat_send_instant_message", new { im_author = "alice", im_group = group, im_message = "hello" });
-
+            alice.Send("vpchat_request_instant_message", new { im_group = group, im_message = "hello" });
+            Assert.True(ClientFixture.WaitFor(() => Tab(group) != null));
             Assert.Equal(("alice", (object)"im", 5), Tab(group));
-            Assert.NotNull(ClientFixture.UI(() => FendaTroIMOperations.FindInstantMessageChatControl(FrmClient.formClient.TabBox, group) as TextBox));
+
+            ClientFixture.UI(() =>
+            {
+                var input = (TextBox)FendaTroIMOperations.FindInstantMessageChatControl(FrmClient.formClient.TabBox, group);
+                input.Text = "hi alice";
+                FendaTroIMOperations.SendInstantMessage_KeyDown(input, new KeyEventArgs(Keys.Enter));
+            });
+            Assert.NotNull(alice.WaitFor("vpchat_send_instant_message", p => (string)p["im_message"] == "hi alice" && (string)p["im_author"] == ClientFixture.Username));
         }
 
         [Fact]
-        public void HookGroupStateOpensTheHookTabForAMemberAndClosesIt()
+        public void AHookOpensTheHookTabForItsMembersAndUnhookingClosesIt()
         {
             ClientFixture.SignedIn();
             // The server hooks only users who have entered a room (the lobby allows observing only).
             Join("/room/official/help-desk");
             ClientFixture.UI(() => FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendObservingChatroomUpdateRequest(false)));
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username)?.IsObservingChatroom == false));
-            object Hook(bool state) => new { group_members = new[] { ClientFixture.Username, "bob" }, group_name = "hook-test", group_type = "hook", group_host = ClientFixture.Username, group_parameters = new { side = "right" }, group_state = state };
+            using var bob = Peer.SignIn("bob");
+            bob.Join(FendaTroEnvironmentManager.SERVICE_DOMAIN + "/room/official/help-desk");
+            bob.Send("vpchat_request_chatroom_observing_update", new { state = false });
 
-            FromServer("vpchat_send_group_state", Hook(true));
-            Assert.Equal(("bob", (object)"hook", 6), Tab("hook-test"));
+            bob.Send("vpchat_request_create_group", new { group_type = "hook", group_members = new[] { "bob", ClientFixture.Username }, group_parameters = new { side = "right" } });
+            string group = (string)bob.WaitFor("vpchat_send_group_state", p => (bool)p["group_state"])["group_name"];
+            Assert.True(ClientFixture.WaitFor(() => Tab(group) != null));
+            Assert.Equal(("bob", (object)"hook", 6), Tab(group));
 
-            FromServer("vpchat_send_group_state", Hook(false));
-            Assert.Null(Tab("hook-test"));
+            bob.Send("vpchat_request_destroy_group", new { group_host = "bob", group_name = group });
+            Assert.True(ClientFixture.WaitFor(() => Tab(group) == null));
             Join("/room/official/lobby");
         }
     }
