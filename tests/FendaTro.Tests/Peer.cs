@@ -77,11 +77,11 @@ namespace FendaTro.Tests
             socket.Send(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { request }) + "<EOVPCR>"));
         }
 
-        /// <summary>Joins the room at the URL (as the client names it) and waits for the server's acceptance or challenge.</summary>
+        /// <summary>Joins the room at the URL (named as the client names a new room) and waits for the server's acceptance or challenge.</summary>
         public JObject Join(string url, string password = null)
         {
             int seen = Count;
-            Send("vpchat_request_chatroom_join", new { chatroom_name = new Uri(url).AbsolutePath.Trim('/'), chatroom_url = url, chatroom_password = password });
+            Send("vpchat_request_chatroom_join", new { chatroom_name = FendaTroUtilityOperations.ExtractBaseNameFromURL(url) + "|vpsep|" + Username, chatroom_url = url, chatroom_password = password });
             return WaitFor(command => (string)command["type"] == "vpchat_accept_chatroom_join" || (string)command["type"] == "vpchat_send_chatroom_password_challenge", seen)?["parameters"] as JObject;
         }
 

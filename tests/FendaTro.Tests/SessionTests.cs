@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FendaTro.Tests
+{
+    [Collection("client")]
+    public class SessionTests
+    {
+        private static bool Offline() => FrmClient.formClient.ClientNetworkStatus.Text == "Offline" && FrmClient.formClient.ClientConnectionStatus.Text == "Disconnected"
+            && !FrmClient.formClient.TxtGlobal.Enabled && !FendaTroNetworkOperations.IsClientConnected();
+
+        internal static void CloseMessages() => ClientFixture.UI(() => Application.OpenForms.OfType<FrmMessages>().ToList().ForEach(form => form.Close()));
+
+        [Fact]
+        public void DisconnectGoesOfflineAndReconnectSignsBackIntoTheLobby()
+        {
+            ClientFixture.SignedIn();
+            using Peer bob = Peer.SignIn("bob");
+            bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
+            int seen = bob.Count;
+
+            ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
+            Assert.True(ClientFixture.WaitFor(Offline), "Disconnect did not go offline");
+            Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled));
+            Assert.True(bob.WaitFor("vpchat_send_chatroom_presence_state", p => (string)p["username"] == ClientFixture.Username && !(bool)p["state"], seen) != null, "the server did not see the disconnect");
+
+            ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
+            Assert.True(RoomTests.InLobby(), "Reconnect did not sign back in");
+            Assert.True(ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled));
+        }
+
+        [Fact]
+        public void HostKickTakesTheUserOffline()
+        {
+            ClientFixture.SignedIn();
+            using (Peer staff = Peer.SignIn("staff", "staffpass"))
+            {
+                staff.Send("vpchat_request_host_server_kick", new { username = ClientFixture.Username, reason = "testing" });
+            }
+            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.LblMessage.Text.EndsWith("reason: testing"))), "no Host Kick notice");
+            Assert.True(ClientFixture.WaitFor(Offline));
+            CloseMessages();
+        }
+
+        [Fact]
+        public void HeartbeatShowsLatencyAndBalance()
+        {
+            ClientFixture.SignedIn();
+            ClientFixture.UI(() =>
+            {
+                FrmClient.formClient.ClientBalance.Text = FrmClient.formClient.ClientNetworkStatus.Text = "";
+                // The heartbeat timer's tick.
+                RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new Timer(), EventArgs.Empty);
+            });
+            Assert.True(ClientFixture.WaitFor(() => Regex.IsMatch(FrmClient.formClient.ClientNetworkStatus.Text, @"^\d+ ms$") && Regex.IsMatch(FrmClient.formClient.ClientBalance.Text, @"^\d+$")),
+                ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text + " / " + FrmClient.formClient.ClientBalance.Text));
+        }
+
+        [Fact]
+        public void RoleMenuAsksTheServerAndShowsOnlyWhatItConfirms()
+        {
+            ClientFixture.SignedIn();
+            using Peer staff = Peer.SignIn("staff", "staffpass");
+            staff.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("staff") != null));
+
+            // A role the account does not hold (the menu lists the session's roles): the server refuses it.
+            ClientFixture.UI(() =>
+            {
+                FendaTroSessionManager.ClientRoles.Add("dev");
+                FendaTroSessionManager.UpdateRoleMenu("member");
+                FrmClient.formClient.ClientRoles.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "dev").PerformClick();
+            });
+            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.LblMessage.Text.Contains("role dev"))), "no refusal");
+            Assert.Equal("member", ClientFixture.UI(() => FrmClient.formClient.ClientRoles.Text));
+            CloseMessages();
+
+            // A role staff holds: everyone in the room sees staff's new role.
+            staff.Send("vpchat_request_cosmetic_role_update", new { cosmetic_role = "ehost" });
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("staff").CosmeticRole == "ehost"
+                && FrmClient.formClient.LstRoomList.Nodes["Observing"].Nodes["staff"]?.ImageIndex == FrmClient.formClient.RoomListImages.Images.IndexOfKey("ehost")));
+            ClientFixture.UI(() => FendaTroSessionManager.ClientRoles.Remove("dev"));
+        }
+    }
+}
