@@ -50,13 +50,14 @@ namespace FendaTro.Tests
             });
         }
 
-        /// <summary>Waits for a notice (FrmMessages) with the title whose text contains the words, then closes every notice.</summary>
-        public static bool Notice(string title, string text)
+        /// <summary>Asserts that a notice (FrmMessages) with the title and words in its text opens, then closes every notice.</summary>
+        public static void Notice(string title, string text)
         {
             bool shown = ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>()
                 .Any(form => form.Controls.Find("LblTitle", true)[0].Text == title && form.LblMessage.Text.Contains(text)));
+            string[] notices = ClientFixture.UI(() => Application.OpenForms.OfType<FrmMessages>().Select(form => form.Controls.Find("LblTitle", true)[0].Text + ": " + form.LblMessage.Text).ToArray());
             CloseNotices();
-            return shown;
+            Assert.True(shown, $"no notice {title}: ...{text}... among [{string.Join(" | ", notices)}]");
         }
 
         public static void CloseNotices() => ClientFixture.UI(() => Application.OpenForms.OfType<FrmMessages>().ToList().ForEach(form => form.Close()));

@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace FendaTro.Tests
+{
+    [Collection("client")]
+    public class AccountTests
+    {
+        private static FrmAccountOptions Options() => Screen.Open<FrmAccountOptions>();
+
+        private static T Control<T>(string name) where T : Control => Screen.Find<T>(Options(), name);
+
+        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        /// <summary>VPlaces > Manage Account, on the tab (and the Manage Account tab's page) given.</summary>
+        private static void Open(string tab, string page = null)
+        {
+            ClientFixture.SignedIn();
+            Screen.CloseNotices();
+            ClientFixture.UI(() =>
+            {
+                Screen.MenuItem("VPlacesManageAccount").PerformClick();
+                Control<TabControl>("tabAccountOptions").SelectedTab = Control<TabPage>(tab);
+                if (page != null) Control<TabControl>("tabAccountManage").SelectedTab = Control<TabPage>(page);
+            });
+        }
+
+        /// <summary>Fills the boxes (name, text, ...) and clicks the button.</summary>
+        private static void Submit(string button, params string[] boxes) => ClientFixture.UI(() =>
+        {
+            for (int i = 0; i < boxes.Length; i += 2) Control<Control>(boxes[i]).Text = boxes[i + 1];
+            Control<Button>(button).PerformClick();
+        });
+
+        private static void Close() => ClientFixture.UI(() => Options().Close());
+
+        private static string[][] MyRooms() => ClientFixture.UI(() => Control<ListView>("lstUserRooms").Items.Cast<ListViewItem>()
+            .Select(row => new[] { row.ImageIndex.ToString(), row.SubItems[1].Text, row.SubItems[3].Text }).ToArray());
+
+        [Fact]
+        public void CreateUsernameAddsTheAccountOnTheService()
+        {
+            Open("tabUsernames");
+            string username = Unique("t");
+            Submit("buttonCreateUser", "txtUsername", username);
+
+            Screen.Notice("Request Successful", "was created");
+            Assert.Equal(username, (string)Screen.Service("/api/profile/user/" + username)["username"]);
+            Close();
+        }
+
+        /// <summary>Creates a chatroom of the category (as the list names it) with no URL, returning its name.</summary>
+        private static string CreateRoom(string category)
+        {
+            Open("tabRooms");
+            string room = Unique(category + " Room ");
+            ClientFixture.UI(() => Control<ComboBox>("cmbRoomCategory").SelectedItem = category);
+            Submit("buttonCreateRoom", "txtRoomName", room, "txtRoomURL", "");
+            Screen.Notice("Request Successful", "was created");
+            return room;
+        }
+
+        [Fact]
+        public void CreateChatroomListsItInItsCategory()
+        {
+            string room = CreateRoom("Game");
+            Assert.Contains(room, ((JArray)Screen.Service("/api/room/category/games")).Select(entry => (string)entry["room"]));
+            Close();
+        }
+
+        [Fact]
+        public void ChangePasswordChangesItOnTheService()
+        {
+            Open("tabAccount", "tabManagePassword");
+            Submit("buttonUpdatePassword", "txtCurrentPassword", "password1", "txtNewPassword", "password2", "txtConfirmPassword", "password2");
+            Screen.Notice("Request Successful", "password was changed");
+
+            // Back to the fixture's password; the old one no longer passes.
+            Submit("buttonUpdatePassword", "txtCurrentPassword", "password1", "txtNewPassword", "password1", "txtConfirmPassword", "password1");
+            Screen.Notice("Request Failed", "current password is wrong");
+            Submit("buttonUpdatePassword", "txtCurrentPassword", "password2", "txtNewPassword", "password1", "txtConfirmPassword", "password1");
+            Screen.Notice("Request Successful", "password was changed");
+            Close();
+        }
+
+        [Fact]
+        public void MyChatroomsTakeAndDropAPasswordAndMoveToANewUrl()
+        {
+            string room = CreateRoom("Community");
+            Open("tabAccount", "tabManageChatrooms");
+            Assert.True(ClientFixture.WaitFor(() => MyRooms().Any(row => row[1] == room)), "my chatrooms do not list " + room);
+
+            void Act(string tab, string button, params string[] boxes)
+            {
+                ClientFixture.UI(() =>
+                {
+                    Control<TabControl>("tabChatroomSettings").SelectedTab = Control<TabPage>(tab);
+                    Control<ListView>("lstUserRooms").Items.Cast<ListViewItem>().Single(row => row.SubItems[1].Text == room).Selected = true;
+                });
+                Submit(button, boxes);
+                Screen.Notice("Request Successful", room);
+                Assert.True(ClientFixture.WaitFor(() => MyRooms().Any(row => row[1] == room)), "the list did not reload");
+            }
+            Act("chatroomAddPasswordTab", "buttonAddChatroomPassword", "txtChatroomPassword", "roompass1", "txtChatroomConfirm", "roompass1");
+            Assert.Equal("1", MyRooms().Single(row => row[1] == room)[0]);
+            Act("chatroomRemovePasswordTab", "buttonRemoveChatroomPassword");
+            Assert.Equal("0", MyRooms().Single(row => row[1] == room)[0]);
+            Act("chatroomUpdateURL", "buttonUpdateChatroomURL", "txtChatroomUpdateURL", "www.example.org/" + room.Replace(' ', '-') + "/");
+            Assert.Equal("http://example.org/" + room.Replace(' ', '-'), MyRooms().Single(row => row[1] == room)[2]);
+            Close();
+        }
+
+        [Fact]
+        public void CurrencyShowsTheBalanceAndATradeLowersIt()
+        {
+            Open("tabAccount", "tabManageCoins");
+            long balance = (long)Screen.Service("/api/account/currency/balance/")["account_balance"];
+            Assert.True(ClientFixture.WaitFor(() => Options().lblCurrency.Text == balance.ToString()), "the balance is not shown");
+
+            Submit("buttonTradeCurrency", "txtCurrencyUsername", "guest", "txtCurrencyAmount", "5");
+
+            Screen.Notice("Request Successful", "You sent 5 to guest");
+            Assert.True(ClientFixture.WaitFor(() => Options().lblCurrency.Text == (balance - 5).ToString()), "the balance did not reload");
+            Close();
+        }
+
+        [Fact]
+        public void UpdateCheckAnnouncesOnlyANewerVersion()
+        {
+            FieldInfo version = typeof(FendaTroEnvironmentManager).GetField("CLIENT_VERSION");
+            Screen.CloseNotices();
+            try
+            {
+                version.SetValue(null, "0.9");
+                ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
+                Screen.Notice("Client Update Available", "new version");
+            }
+            finally
+            {
+                version.SetValue(null, "1.0");
+            }
+            // The service answers 1.0, this client's version.
+            ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
+            Assert.False(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(), 2000));
+        }
+    }
+}
