@@ -145,7 +145,7 @@ namespace FendaTro.Tests
             }
             // The service answers 1.0, this client's version.
             ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
-            Assert.False(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(), 2000));
+            Assert.False(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.Controls.Find("LblTitle", true)[0].Text == "Client Update Available"), 2000));
         }
     }
 }

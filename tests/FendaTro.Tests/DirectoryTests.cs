@@ -76,7 +76,8 @@ namespace FendaTro.Tests
             Assert.Equal(new[] { "Help Desk" }, Rooms("lstFavorites"));
 
             RightClick("lstFavorites", "Help Desk", "FavoritesRemove");
-            Assert.True(ClientFixture.WaitFor(() => List("lstFavorites").Items.Count == 0 && ((JArray)Screen.Service("/api/favorites/")).Count == 0), "the favourite stayed");
+            Assert.True(ClientFixture.WaitFor(() => List("lstFavorites").Items.Count == 0), "the favourite stayed listed");
+            Assert.Empty((JArray)Screen.Service("/api/favorites/"));
             ClientFixture.UI(() => Directory().Close());
         }
 
