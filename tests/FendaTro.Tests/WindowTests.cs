@@ -145,6 +145,8 @@ namespace FendaTro.Tests
             IMTests.Join("/room/official/help-desk");
             try
             {
+                // The button stays disabled for the cooldown after an earlier enter or observe.
+                Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ObservingState.Enabled, 10000));
                 ClientFixture.UI(() => FrmClient.formClient.ObservingState.PerformClick());
                 Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username)?.Avatar.Visible == true), "the user did not enter the room");
 
