@@ -40,7 +40,7 @@ namespace FendaTro.Tests
             .SelectMany(category => category.Nodes.Cast<TreeNode>().Select(node => category.Name + ":" + node.Name)).ToArray());
 
         [Fact]
-        public void UrlBoxJoinsTheRoomAndBackReturnsToTheLobby()
+        public void UrlBoxEnterAndNavigateJoinTheRoomAndBackReturnsToTheLobby()
         {
             ClientFixture.SignedIn();
             Go("/room/official/help-desk");
@@ -52,6 +52,15 @@ namespace FendaTro.Tests
             ClientFixture.UI(() => ((ToolStripButton)Private(FrmClient.formClient, "BrowserBack")).PerformClick());
             Assert.True(InLobby(), "Back did not return to the lobby");
             Assert.Equal(FendaTroEnvironmentManager.SERVICE_LOBBY, ClientFixture.UI(() => FrmClient.formClient.WebBrowser.Source.ToString().TrimEnd('/')));
+
+            ClientFixture.UI(() =>
+            {
+                FrmClient.formClient.TxtBrowserURL.Text = Url("/room/community/night-owls");
+                ((ToolStripButton)Private(FrmClient.formClient, "BrowserGO")).PerformClick();
+            });
+            Assert.True(In("/room/community/night-owls"), "NAVIGATE did not join the room");
+            Go("/room/official/lobby");
+            Assert.True(InLobby());
         }
 
         /// <summary>Waits for the password prompt and answers it (OK with the text, or Cancel when null).</summary>

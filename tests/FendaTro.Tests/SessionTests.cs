@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +29,8 @@ namespace FendaTro.Tests
             Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled));
             Assert.True(bob.WaitFor("vpchat_send_chatroom_presence_state", p => (string)p["username"] == ClientFixture.Username && !(bool)p["state"], seen) != null, "the server did not see the disconnect");
 
+            // As a user would, reconnect only once the old connection's receive loop has ended: it acts on the shared socket.
+            Thread.Sleep(1000);
             ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
             Assert.True(RoomTests.InLobby(), "Reconnect did not sign back in");
             Assert.True(ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled));
@@ -53,10 +57,23 @@ namespace FendaTro.Tests
             {
                 FrmClient.formClient.ClientBalance.Text = FrmClient.formClient.ClientNetworkStatus.Text = "";
                 // The heartbeat timer's tick.
-                RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new Timer(), EventArgs.Empty);
+                RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new System.Windows.Forms.Timer(), EventArgs.Empty);
             });
             Assert.True(ClientFixture.WaitFor(() => Regex.IsMatch(FrmClient.formClient.ClientNetworkStatus.Text, @"^\d+ ms$") && Regex.IsMatch(FrmClient.formClient.ClientBalance.Text, @"^\d+$")),
                 ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text + " / " + FrmClient.formClient.ClientBalance.Text));
+        }
+
+        [Fact]
+        public void HeartbeatOnALostConnectionGoesOffline()
+        {
+            ClientFixture.SignedIn();
+            // The link ends: the receive loop reads the end of the stream and closes the socket.
+            ClientFixture.UI(() => ((Socket)RoomTests.Private(typeof(FendaTroNetworkStack), "clientSocket")).Shutdown(SocketShutdown.Receive));
+            Assert.True(ClientFixture.WaitFor(() => !FendaTroNetworkOperations.IsClientConnected()));
+            ClientFixture.UI(() => RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new System.Windows.Forms.Timer(), EventArgs.Empty));
+            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.LblMessage.Text.EndsWith("has been lost"))), "no Connection Error notice");
+            Assert.True(ClientFixture.WaitFor(Offline));
+            CloseMessages();
         }
 
         [Fact]
