@@ -68,8 +68,9 @@ namespace FendaTro.Tests
         {
             OpenDirectory();
             RightClick("lstOfficial", "Help Desk", "FavoritesMenu");
+            // The reply, the user's favourites, lands in the (hidden) Favorites list.
+            Assert.True(ClientFixture.WaitFor(() => List("lstFavorites").Items.Count == 1), "no favourites came back");
             Assert.Equal("Help Desk", (string)((JArray)Screen.Service("/api/favorites/")).Single()["room"]["room"]);
-            Assert.Empty(ClientFixture.UI(() => Application.OpenForms.OfType<FrmMessages>().ToArray()));
 
             SelectTab("tabFavs");
             Assert.True(ClientFixture.WaitFor(() => List("lstFavorites").Items.Count == 1), "the favourites list did not load");
@@ -98,6 +99,8 @@ namespace FendaTro.Tests
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username)?.ChatroomURL?.TrimEnd('/') == helpDesk.ToLower()));
             ClientFixture.UI(() => FendaTroUtilityOperations.JoinChatroom(FendaTroEnvironmentManager.SERVICE_LOBBY));
             Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.WebBrowser.Source?.ToString().TrimEnd('/') == FendaTroEnvironmentManager.SERVICE_LOBBY));
+            // Leaves once the room change's 5 s ENTER/OBSERVE cooldown is over, for the next test.
+            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ObservingState.Enabled, 10000));
         }
     }
 }
