@@ -482,7 +482,8 @@ namespace FendaTro
             {
                 e.Graphics.FillRectangle(new SolidBrush(ColorTranslator.FromHtml(Settings.Default.HighlightColor)), e.Bounds);
 
-                TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont, e.Bounds, e.Node.ForeColor, TextFormatFlags.VerticalCenter);
+                // A node without a font of its own is drawn in the list's font (Mono throws on a null font).
+                TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? ((TreeView)sender).Font, e.Bounds, e.Node.ForeColor, TextFormatFlags.VerticalCenter);
             }
             else
             {
