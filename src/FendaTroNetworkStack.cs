@@ -21,6 +21,10 @@ namespace FendaTro
 
         static Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
+        // Send and Disconnect run on pool threads; a send that ends after the close would leave
+        // Mono's socket reading as connected, so the two take turns.
+        static readonly object socketLock = new object();
+
         /// <summary>Register a connect attempt to a remote host on a remote port expecting a connection-oriented service and maximum number of
         /// retries before giving up</summary>
         /// <example>This client connect attempt...
@@ -172,6 +176,7 @@ namespace FendaTro
             {
                 // When the socket is not connected, or the text encodes to zero bytes, nothing is
                 // sent and no callback is made.
+                lock (socketLock)
                 if (clientSocket.Connected)
                 {
                     byte[] sentMessage = Encoding.UTF8.GetBytes(outgoingData);
@@ -200,6 +205,7 @@ namespace FendaTro
         {
             await Task.Run(() =>
             {
+                lock (socketLock)
                 if (clientSocket.Connected)
                 {
                     // shutdown the connection gracefully then close the socket
