@@ -10,6 +10,8 @@ namespace FendaTro.Tests
         internal static void Join(string path)
         {
             string url = FendaTroEnvironmentManager.SERVICE_DOMAIN + path;
+            // A join is only sent once the user is listed in the current room.
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(FendaTroSessionManager.ClientUsername) != null));
             ClientFixture.UI(() => FendaTroUtilityOperations.JoinChatroom(url));
             Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.WebBrowser.Source?.ToString().TrimEnd('/') == url), "the client did not join " + path);
         }
