@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -16,51 +12,6 @@ namespace FendaTro.Tests
     [Collection("client")]
     public class ChatTests
     {
-        /// <summary>
-        /// Runs the action on the UI thread with the client's socket pointed at a local listener, and
-        /// returns the room chat and typing requests the client wrote to it (at least the number
-        /// expected, then whatever follows within 300 ms), decrypted.
-        /// </summary>
-        private static List<JObject> Sent(int expected, Action action)
-        {
-            FieldInfo field = typeof(FendaTroNetworkStack).GetField("clientSocket", BindingFlags.NonPublic | BindingFlags.Static);
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            socket.Connect((IPEndPoint)listener.LocalEndpoint);
-            Socket server = listener.AcceptSocket();
-            listener.Stop();
-            object real = field.GetValue(null);
-            var requests = new List<JObject>();
-            try
-            {
-                field.SetValue(null, socket);
-                ClientFixture.UI(action);
-                server.ReceiveTimeout = 300;
-                var buffer = new byte[8192];
-                string text = "";
-                var clock = Stopwatch.StartNew();
-                while (requests.Count < expected && clock.ElapsedMilliseconds < 10000)
-                {
-                    try { while (true) text += Encoding.UTF8.GetString(buffer, 0, server.Receive(buffer)); } catch (SocketException) { }
-                    requests = text.Split(new[] { "<EOVPCR>" }, StringSplitOptions.RemoveEmptyEntries).Select(frame =>
-                    {
-                        JToken request = JObject.Parse(frame)["request"];
-                        var command = JObject.Parse(FendaTroCryptoOperations.DecryptAndDecompressData(Convert.FromBase64String((string)request["data"]), Convert.FromBase64String((string)request["vector"])));
-                        command["parameters"] = JObject.Parse((string)command["parameters"]);
-                        return command;
-                    }).Where(command => ((string)command["type"]).StartsWith("vpchat_request_chatroom_")).ToList();
-                }
-            }
-            finally
-            {
-                field.SetValue(null, real);
-                // If the receive loop moved onto the swapped socket meanwhile, an empty frame sends it back.
-                server.Send(Encoding.UTF8.GetBytes("<EOVPCR>"));
-            }
-            return requests;
-        }
-
         [Theory]
         [InlineData(false, "ChatTab")]
         [InlineData(true, "GlobalTab")]
@@ -81,10 +32,13 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void SendingARoomMessagePutsTheRequestOnTheSocket()
+        public void ARoomMessageFromTheRoomBoxReachesTheOtherUser()
         {
             ClientFixture.SignedIn();
-            List<JObject> sent = Sent(3, () =>
+            using Peer bob = Peer.SignIn("bob");
+            bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
+            int from = bob.Count;
+            ClientFixture.UI(() =>
             {
                 // The room box is enabled once the user enters a room rather than observing it.
                 FrmClient.formClient.TxtRoom.Enabled = true;
@@ -92,9 +46,9 @@ namespace FendaTro.Tests
                 FendaTroChatOperations.SendChatMessage_KeyDown(FrmClient.formClient.TxtRoom, new KeyEventArgs(Keys.Enter));
             });
 
-            JObject message = Assert.Single(sent, request => (string)request["type"] == "vpchat_request_chatroom_message");
-            Assert.Equal("hello room", (string)message["parameters"]["chatroom_message"]);
-            Assert.False((bool)message["parameters"]["is_global"]);
+            JObject message = bob.WaitFor("vpchat_send_chatroom_message", m => (string)m["author"] == ClientFixture.Username, from);
+            Assert.Equal("hello room", (string)message?["message"]);
+            Assert.False((bool)message["is_global"]);
             Assert.Equal("", ClientFixture.UI(() => FrmClient.formClient.TxtRoom.Text));
         }
 
@@ -102,7 +56,10 @@ namespace FendaTro.Tests
         public void TheTypingStateGoesOutOncePerChange()
         {
             ClientFixture.SignedIn();
-            List<JObject> sent = Sent(2, () =>
+            using Peer bob = Peer.SignIn("bob");
+            bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
+            int from = bob.Count;
+            ClientFixture.UI(() =>
             {
                 TextBox box = FrmClient.formClient.TxtRoom;
                 box.Enabled = true;
@@ -113,7 +70,9 @@ namespace FendaTro.Tests
                 }
             });
 
-            Assert.Equal(new[] { true, false }, sent.Select(request => (bool)request["parameters"]["state"]));
+            Assert.NotNull(bob.WaitFor("vpchat_send_chatroom_typing_state", m => !(bool)m["state"], from));
+            Thread.Sleep(300);
+            Assert.Equal(new[] { true, false }, bob.Received(from).Where(c => (string)c["type"] == "vpchat_send_chatroom_typing_state").Select(c => (bool)c["parameters"]["state"]));
         }
 
         [Fact]

@@ -88,6 +88,9 @@ namespace FendaTro.Tests
         /// <summary>The number of commands received so far; pass it to WaitFor to look only at later ones.</summary>
         public int Count { get { lock (received) return received.Count; } }
 
+        /// <summary>The commands received at or after index <paramref name="from"/>.</summary>
+        public List<JObject> Received(int from) { lock (received) return received.Skip(from).ToList(); }
+
         /// <summary>Waits for a command of the type (received at or after index <paramref name="from"/>) matching the condition; returns its parameters, or null on timeout.</summary>
         public JObject WaitFor(string type, Func<JObject, bool> match = null, int from = 0, int milliseconds = 15000) =>
             WaitFor(command => (string)command["type"] == type && (match == null || match((JObject)command["parameters"])), from, milliseconds)?["parameters"] as JObject;
