@@ -415,12 +415,15 @@ namespace FendaTro
             string session_password_input = string.Empty;
 
             // The join is retried only on OK with a non-blank password. Cancelling or leaving the
-            // box blank leaves the client outside the room, and nothing is sent.
+            // box blank sends nothing and shows the bad-password state (back to the current room).
             if (FendaTroNotificationOperations.ClientInputNotification("VPlaces > Password Prompt", "Enter a chatroom password", "password", ref session_password_input) == DialogResult.OK && !string.IsNullOrWhiteSpace(session_password_input))
             {
                 FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendChatroomJoinRequest(chatroomName, chatroomURL, session_password_input));
             }
-            else FendaTroStateOperations.ShowBadChatroomPasswordState();
+            else
+            {
+                FendaTroStateOperations.ShowBadChatroomPasswordState();
+            }
         }
 
         /// <summary>
