@@ -26,7 +26,7 @@ namespace FendaTro.Tests
 
         public ClientFixture()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = Path.GetDirectoryName(typeof(ClientFixture).Assembly.Location);
             while (!Directory.Exists(Path.Combine(root, "stubs", "ChatService")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
@@ -135,7 +135,9 @@ namespace FendaTro.Tests
 
         public void Dispose()
         {
-            try { UI(() => FrmClient.formClient.Close()); } catch (Exception) { }
+            // Closing must not wait on the UI thread: a message that fails during the close would hold the run.
+            try { FrmClient.formClient.BeginInvoke(new Action(FrmClient.formClient.Close)); } catch (Exception) { }
+            uiThread.Join(10000);
             try { service.Kill(); } catch (Exception) { }
         }
     }
