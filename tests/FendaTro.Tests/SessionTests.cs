@@ -23,6 +23,8 @@ namespace FendaTro.Tests
             using Peer bob = Peer.SignIn("bob");
             bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
             int seen = bob.Count;
+            // The listing that brings bob in comes before the disconnect, not after it.
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob") != null));
 
             ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
             Assert.True(ClientFixture.WaitFor(Offline), "Disconnect did not go offline");
@@ -32,8 +34,8 @@ namespace FendaTro.Tests
             // As a user would, reconnect only once the old connection's receive loop has ended: it acts on the shared socket.
             Thread.Sleep(1000);
             ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
+            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled), "Reconnect did not go online");
             Assert.True(RoomTests.InLobby(), "Reconnect did not sign back in");
-            Assert.True(ClientFixture.UI(() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled));
         }
 
         [Fact]
