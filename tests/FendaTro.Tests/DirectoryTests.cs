@@ -97,8 +97,7 @@ namespace FendaTro.Tests
             Assert.Null(ClientFixture.UI(() => Directory()));
             // Back to the lobby once the room's listing has placed the user there.
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username)?.ChatroomURL?.TrimEnd('/') == helpDesk.ToLower()));
-            ClientFixture.UI(() => FendaTroUtilityOperations.JoinChatroom(FendaTroEnvironmentManager.SERVICE_LOBBY));
-            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.WebBrowser.Source?.ToString().TrimEnd('/') == FendaTroEnvironmentManager.SERVICE_LOBBY));
+            IMTests.Join("/room/official/lobby");
             // Leaves once the room change's 5 s ENTER/OBSERVE cooldown is over, for the next test.
             Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ObservingState.Enabled, 10000));
         }
