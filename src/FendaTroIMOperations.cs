@@ -119,7 +119,7 @@ namespace FendaTro
 
         /// <summary>
         /// Removes the tab. The shared emoji panel is moved back to the room tab first, so it does
-        /// not leave with the page.
+        /// not leave with the page, and a selected tab hands the selection to the tab before it.
         /// </summary>
         public static void CloseInstantMessageTab(string groupName)
         {
@@ -143,6 +143,7 @@ namespace FendaTro
                 emojiPanel.Visible = false;
                 tabBox.TabPages["ChatTab"].Controls.Add(emojiPanel);
             }
+            if (tabBox.SelectedTab == tab) tabBox.SelectedIndex = tabBox.TabPages.IndexOf(tab) - 1;
             tabBox.TabPages.Remove(tab);
         }
 

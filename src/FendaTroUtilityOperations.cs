@@ -31,22 +31,23 @@ namespace FendaTro
             // browser pages never reach the shell.
             if (!string.IsNullOrWhiteSpace(URL) && URL != "about:blank")
             {
-                // ValidateURI returns null for unsupported schemes, and that is the only path that
-                // shows the failure notice.
+                // ValidateURI returns null for unsupported schemes; such a link, and one the host
+                // cannot open, shows the failure notice.
                 string ValidatedURL = ValidateURI(URL.Trim().Replace("about:", ""));
 
                 if (!string.IsNullOrWhiteSpace(ValidatedURL))
                 {
                     // Process.Start with a bare URL hands it to the shell, which opens the user's
                     // default browser.
-                    Process.Start(new Uri(ValidatedURL).ToString());
-                    return;
+                    try
+                    {
+                        Process.Start(new Uri(ValidatedURL).ToString());
+                        return;
+                    }
+                    catch (System.ComponentModel.Win32Exception) { }
                 }
-                else
-                {
-                    FendaTroNotificationOperations.ShowClientNotification("Request Failed", "Failed to open link in the default web browser.", "error");
-                    FendaTroNotificationOperations.ShowLogNotification("Failed to open link in the default web browser");
-                }
+                FendaTroNotificationOperations.ShowClientNotification("Request Failed", "Failed to open link in the default web browser.", "error");
+                FendaTroNotificationOperations.ShowLogNotification("Failed to open link in the default web browser");
             }
         }
         public static string ValidateURI(string URL)

@@ -1,5 +1,5 @@
 // Stand-in (replacement) for the product's chat server and web service, written for local runs and tests.
-// Usage: dotnet run --project stubs/ChatService -- [--chat-port 18888] [--http-port 18080]
+// Usage: dotnet run --project stubs/ChatService -- [--chat-port 18888] [--http-port 18080] [--seed seed.json]
 // Prints "ChatService ready ..." once the TCP chat listener and the HTTP service are both up.
 using System.Net;
 using System.Net.Sockets;
@@ -8,7 +8,8 @@ using ChatService;
 int Port(string name, int fallback) => Array.IndexOf(args, name) is var i and >= 0 && i + 1 < args.Length ? int.Parse(args[i + 1]) : fallback;
 int chatPort = Port("--chat-port", 18888), httpPort = Port("--http-port", 18080);
 
-var store = new Store($"http://127.0.0.1:{httpPort}", Path.Combine(AppContext.BaseDirectory, "seed.json"));
+string seedFile = Array.IndexOf(args, "--seed") is var s and >= 0 && s + 1 < args.Length ? args[s + 1] : Path.Combine(AppContext.BaseDirectory, "seed.json");
+var store = new Store($"http://127.0.0.1:{httpPort}", seedFile);
 Wire.LoadKey(Path.Combine(AppContext.BaseDirectory, "server-private-key.xml"));
 
 var builder = WebApplication.CreateSlimBuilder();

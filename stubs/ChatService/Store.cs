@@ -3,6 +3,7 @@
 // Every access happens under lock (store).
 using System.Security.Cryptography;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 
 namespace ChatService;
 
@@ -30,6 +31,8 @@ class Seed
     public List<string> Announcements = [];
     public List<Account> Accounts = [];
     public List<Room> Rooms = [];
+    // The published client version; the installer is installer.exe beside the seed file.
+    [JsonPropertyName("client_version")] public string ClientVersion = "1.0";
 }
 
 class Store
@@ -44,6 +47,7 @@ class Store
     public readonly Dictionary<string, (byte[] Data, string Type)> Avatars = new(StringComparer.OrdinalIgnoreCase);
     public readonly List<Client> Clients = [];
     public readonly Room Lobby;
+    public readonly string ClientVersion, Installer;
 
     public Store(string baseUrl, string seedFile)
     {
@@ -55,6 +59,8 @@ class Store
         Rooms = seed.Rooms;
         Announcements = seed.Announcements;
         Lobby = FindRoom(BaseUrl + LobbyPath)!;
+        ClientVersion = seed.ClientVersion;
+        Installer = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedFile))!, "installer.exe");
     }
 
     // Rooms are keyed by URL: surrounding '/' trimmed, case-insensitive.

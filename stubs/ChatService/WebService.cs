@@ -21,8 +21,8 @@ static class WebService
     public static void Map(WebApplication app, Store store)
     {
         store.Avatars["default.png"] = (DefaultAvatar, "image/png");
-        app.MapGet("/info/clientversion.txt", () => Results.Text("1.0"));
-        app.MapGet("/files/installer.exe", () => Results.Bytes("stand-in installer"u8.ToArray(), "application/octet-stream"));
+        app.MapGet("/info/clientversion.txt", () => Results.Text(store.ClientVersion));
+        app.MapGet("/files/installer.exe", () => File.Exists(store.Installer) ? Results.File(store.Installer, "application/octet-stream") : Results.NotFound());
         app.MapGet("/images/products/roles/{role}.png", () => Results.Bytes(RoleIcon, "image/png"));
         app.MapGet("/images/avatars/{file}", (string file) =>
         {
@@ -37,6 +37,9 @@ static class WebService
         app.MapGet("/chat/login", () => SignInPage("login", ""));
         app.MapGet("/chat/register", () => SignInPage("register", ""));
         app.MapGet("/chat/auth", () => Page("Signed in", "<p>You are signed in.</p>"));
+        // The shop and customer support pages the client links to.
+        app.MapGet("/store", () => Page("Shop", "<p>Currency is sent between accounts from Manage Account.</p>"));
+        app.MapGet("/helpdesk", () => Page("Customer support", "<p>Ask in the <a href=\"/room/official/help-desk\">Help Desk</a> room.</p>"));
         foreach (var kind in new[] { "login", "register" })
             app.MapPost("/chat/" + kind, async (HttpContext ctx) =>
             {

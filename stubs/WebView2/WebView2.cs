@@ -33,6 +33,8 @@ namespace Microsoft.Web.WebView2.WinForms
             get => position < 0 ? null : history[position];
             set
             {
+                // The address already shown is reloaded, as a browser does, and the history kept.
+                if (value == Source) { Show(position); return; }
                 history.RemoveRange(position + 1, history.Count - position - 1);
                 history.Add(value);
                 Show(history.Count - 1);

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -129,23 +131,62 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void UpdateCheckAnnouncesOnlyANewerVersion()
+        public void CurrencyLinksTheHostCannotOpenShowTheFailureNotice()
         {
-            FieldInfo version = typeof(FendaTroEnvironmentManager).GetField("CLIENT_VERSION");
+            // Mono starts no browser for a web address: the links reach the notice, and the client stays up.
+            Open("tabAccount", "tabManageCoins");
+            foreach (string link in new[] { "linkLabelPurchase_LinkClicked", "linkCustomerSupport_LinkClicked" })
+            {
+                ClientFixture.UI(() => RoomTests.Private(Options(), link, null, null));
+                Screen.Notice("Request Failed", "Failed to open link in the default web browser.");
+            }
+            Close();
+        }
+
+        private static bool UpdateNoticeShown(int milliseconds) => ClientFixture.WaitFor(() =>
+            Application.OpenForms.OfType<FrmMessages>().Any(form => form.Controls.Find("LblTitle", true)[0].Text == "Client Update Available"), milliseconds);
+
+        [Fact]
+        public void UpdateCheckAnnouncesAndDownloadsOnlyANewerPublishedVersion()
+        {
+            var settings = global::FendaTro.Properties.Settings.Default;
+            settings.ClientUpdateCheck = true;
             Screen.CloseNotices();
+            // The fixture's service publishes 1.0, this client's version.
+            ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
+            Assert.False(UpdateNoticeShown(2000));
+
+            // A service whose seed publishes 1.1, with its installer beside the seed file.
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "seed.json"), File.ReadAllText(Path.Combine(ClientFixture.Service, "seed.json")).Replace("\"client_version\": \"1.0\"", "\"client_version\": \"1.1\""));
+            byte[] installer = Guid.NewGuid().ToByteArray();
+            File.WriteAllBytes(Path.Combine(folder, "installer.exe"), installer);
+            string saved = Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)).FullName, "installer.exe");
+            int httpPort = ClientFixture.FreePort();
+            FieldInfo domain = typeof(FendaTroEnvironmentManager).GetField("SERVICE_DOMAIN");
+            object fixtureDomain = domain.GetValue(null);
+            using Process service = ClientFixture.StartService(ClientFixture.FreePort(), httpPort, Path.Combine(folder, "seed.json"));
             try
             {
-                version.SetValue(null, "0.9");
+                domain.SetValue(null, "http://127.0.0.1:" + httpPort);
                 ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
-                Screen.Notice("Client Update Available", "new version");
+                Screen.Notice("Client Update Available", "A new version of PeldaNor is available");
+
+                settings.ClientUpdateDownload = true;
+                ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
+                Screen.Notice("Client Update Available", "placed on your desktop");
+                Assert.True(ClientFixture.WaitFor(() =>
+                {
+                    // The download may still hold the file open.
+                    try { return File.ReadAllBytes(saved).SequenceEqual(installer); } catch (IOException) { return false; }
+                }), "the installer was not saved");
             }
             finally
             {
-                version.SetValue(null, "1.0");
+                domain.SetValue(null, fixtureDomain);
+                settings.ClientUpdateDownload = false;
+                service.Kill();
             }
-            // The service answers 1.0, this client's version.
-            ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
-            Assert.False(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.Controls.Find("LblTitle", true)[0].Text == "Client Update Available"), 2000));
         }
     }
 }

@@ -31,15 +31,9 @@ namespace FendaTro.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
+            Service = Path.Combine(root, "stubs", "ChatService", "bin", "Debug", "net10.0");
             int chatPort = ChatPort = FreePort(), httpPort = FreePort();
-            service = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(root, "stubs", "ChatService", "bin", "Debug", "net10.0", "ChatService.dll")}\" --chat-port {chatPort} --http-port {httpPort}")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            string line;
-            while ((line = service.StandardOutput.ReadLine()) != null && !line.Contains("ready")) { }
-            service.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+            service = StartService(chatPort, httpPort);
 
             var settings = global::FendaTro.Properties.Settings.Default;
             settings.ServerAddress = "127.0.0.1";
@@ -63,6 +57,23 @@ namespace FendaTro.Tests
             uiThread.IsBackground = true;
             uiThread.Start();
             Assert.True(shown.Wait(60000), "the main window did not open");
+        }
+
+        /// <summary>The folder stubs/ChatService is built into.</summary>
+        public static string Service;
+
+        /// <summary>Starts stubs/ChatService on the ports, with its own seed file or the one given, and waits until it is ready.</summary>
+        public static Process StartService(int chatPort, int httpPort, string seed = null)
+        {
+            var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(Service, "ChatService.dll")}\" --chat-port {chatPort} --http-port {httpPort}" + (seed == null ? "" : $" --seed \"{seed}\""))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            string line;
+            while ((line = process.StandardOutput.ReadLine()) != null && !line.Contains("ready")) { }
+            process.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+            return process;
         }
 
         public static T UI<T>(Func<T> function) => (T)FrmClient.formClient.Invoke(function);
@@ -124,7 +135,7 @@ namespace FendaTro.Tests
             return handler.CookieContainer.GetCookies(uri)["vpsession"].Value;
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

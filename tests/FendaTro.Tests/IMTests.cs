@@ -64,8 +64,16 @@ namespace FendaTro.Tests
             Assert.True(ClientFixture.WaitFor(() => Tab(group) != null));
             Assert.Equal(("bob", (object)"hook", 6), Tab(group));
 
+            // Ended with its tab selected and its input box focused: another tab is shown.
+            ClientFixture.UI(() =>
+            {
+                FrmClient.formClient.TabBox.SelectedTab = FrmClient.formClient.TabBox.TabPages[group + "IMTabPage"];
+                FendaTroIMOperations.FindInstantMessageChatControl(FrmClient.formClient.TabBox, group).Focus();
+            });
             bob.Send("vpchat_request_destroy_group", new { group_host = "bob", group_name = group });
             Assert.True(ClientFixture.WaitFor(() => Tab(group) == null));
+            ClientFixture.UI(() => FrmClient.formClient.Refresh());
+            Assert.True(ClientFixture.UI(() => FrmClient.formClient.TabBox.SelectedTab != null));
             Join("/room/official/lobby");
         }
     }

@@ -40,7 +40,7 @@ namespace FendaTro.Tests
             .SelectMany(category => category.Nodes.Cast<TreeNode>().Select(node => category.Name + ":" + node.Name)).ToArray());
 
         [Fact]
-        public void UrlBoxEnterAndNavigateJoinTheRoomAndBackReturnsToTheLobby()
+        public void UrlBoxEnterAndNavigateJoinTheRoomAndBackAndForwardMoveBetweenRooms()
         {
             ClientFixture.SignedIn();
             Go("/room/official/help-desk");
@@ -52,6 +52,9 @@ namespace FendaTro.Tests
             ClientFixture.UI(() => ((ToolStripButton)Private(FrmClient.formClient, "BrowserBack")).PerformClick());
             Assert.True(InLobby(), "Back did not return to the lobby");
             Assert.Equal(FendaTroEnvironmentManager.SERVICE_LOBBY, ClientFixture.UI(() => FrmClient.formClient.WebBrowser.Source.ToString().TrimEnd('/')));
+            ClientFixture.UI(() => ((ToolStripButton)Private(FrmClient.formClient, "BrowserForward")).PerformClick());
+            Assert.True(In("/room/official/help-desk"), "Forward did not return to the room");
+            Assert.StartsWith("PeldaNor Chat - [Help Desk", ClientFixture.UI(() => FrmClient.formClient.Text));
 
             ClientFixture.UI(() =>
             {

@@ -95,8 +95,15 @@ namespace FendaTro.Tests
             });
 
             Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.TabBox.TabPages[tabName].Text == "Frank at work"));
-            ClientFixture.UI(() => Menu("TabRightClick").Items["TabRightClickClose"].PerformClick());
-            Assert.False(ClientFixture.UI(() => FrmClient.formClient.TabBox.TabPages.ContainsKey(tabName)));
+            // Closed while selected, with the input box focused: another tab is shown, the client stays up.
+            ClientFixture.UI(() =>
+            {
+                FrmClient.formClient.TabBox.SelectedTab = FrmClient.formClient.TabBox.TabPages[tabName];
+                FendaTroIMOperations.FindInstantMessageChatControl(FrmClient.formClient.TabBox, tabName.Replace("IMTabPage", "")).Focus();
+                Menu("TabRightClick").Items["TabRightClickClose"].PerformClick();
+            });
+            ClientFixture.UI(() => FrmClient.formClient.Refresh());
+            Assert.Equal((false, true), ClientFixture.UI(() => (FrmClient.formClient.TabBox.TabPages.ContainsKey(tabName), FrmClient.formClient.TabBox.SelectedTab != null)));
             ClientFixture.UI(() => Menu("TabRightClick").Close());
         }
 
