@@ -749,8 +749,13 @@ namespace FendaTro
             {
                 FendaTroSessionManager.ClientIgnoreList.Remove(username);
 
-                // Only unhooked avatars are given the ignore display again. A hooked avatar keeps
-                // the ignore image until something else replaces it.
+                // The avatar's own picture, kept in Tag, takes the ignore image's place.
+                if (roomUser != null && roomUser.Avatar.Tag is Image avatarImage)
+                {
+                    roomUser.Avatar.Image = avatarImage;
+                }
+
+                // Only unhooked avatars are given the ignore display again.
                 if (roomUser != null && !roomUser.IsHooked)
                 {
                     FendaTroStateOperations.ShowIgnoreState(roomUser);

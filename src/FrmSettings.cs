@@ -756,10 +756,8 @@ namespace FendaTro
                     // Add username to the ignore list box
                     LstIgnoredUsers.Items.Add(inputText);
 
-                    // Add username to the ignore list
-                    FendaTroSessionManager.ClientIgnoreList.Add(inputText);
-
-                    // Send a request to the server to update the IgnoredLogins database table
+                    // Send a request to the server to update the IgnoredLogins database table; its
+                    // reply adds the username to the ignore list
                     FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendIgnoreUserRequest(inputText, true));
 
                     // The lookup happens after the server request. A user who is not in the room

@@ -158,25 +158,52 @@ namespace FendaTro.Tests
             Assert.True(InLobby());
         }
 
+        /// <summary>Waits until bob is held once as ignored (or not at all), his list entry has the colour and his avatar the picture to match.</summary>
+        private static void AssertIgnored(bool ignored, string step) => Assert.True(ClientFixture.WaitFor(() =>
+        {
+            PictureBox avatar = FendaTroRoomUser.GetRoomUser("bob").Avatar;
+            string color = ignored ? global::FendaTro.Properties.Settings.Default.IgnoreColor : global::FendaTro.Properties.Settings.Default.RemoteClientColor;
+            return FendaTroSessionManager.ClientIgnoreList.Count(name => name == "bob") == (ignored ? 1 : 0) && (avatar.Image == avatar.Tag) != ignored
+                && FrmClient.formClient.LstRoomList.Nodes["Observing"].Nodes["bob"]?.ForeColor == ColorTranslator.FromHtml(color);
+        }), step + " did not take effect");
+
+        private static void AvatarMenu(string choice) => ClientFixture.UI(() =>
+        {
+            ContextMenuStrip menu = FendaTroRoomUser.GetRoomUser("bob").Avatar.ContextMenuStrip;
+            FendaTroAvatarOperations.RemoteRightClickMenu_Opening(menu, new CancelEventArgs());
+            FendaTroAvatarOperations.RemoteRightClickMenu_ItemClicked(menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(item => item.Text == choice)));
+        });
+
         [Fact]
-        public void AvatarMenuIgnoresAndUnignoresTheOtherUser()
+        public void AvatarMenuAndSettingsIgnoreAndUnignoreTheOtherUser()
         {
             ClientFixture.SignedIn();
             using Peer bob = Peer.SignIn("bob");
             bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
-            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob") != null));
-            foreach (string choice in new[] { "Ignore", "Unignore" })
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob")?.Avatar.Tag != null));
+            AvatarMenu("Ignore");
+            AssertIgnored(true, "Ignore");
+            AvatarMenu("Unignore");
+            AssertIgnored(false, "Unignore");
+
+            // Settings > Ignores > Ignore User asks for the name; the avatar menu then unignores.
+            ClientFixture.UI(() =>
             {
-                ClientFixture.UI(() =>
-                {
-                    ContextMenuStrip menu = FendaTroRoomUser.GetRoomUser("bob").Avatar.ContextMenuStrip;
-                    FendaTroAvatarOperations.RemoteRightClickMenu_Opening(menu, new CancelEventArgs());
-                    FendaTroAvatarOperations.RemoteRightClickMenu_ItemClicked(menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(item => item.Text == choice)));
-                });
-                string color = choice == "Ignore" ? global::FendaTro.Properties.Settings.Default.IgnoreColor : global::FendaTro.Properties.Settings.Default.RemoteClientColor;
-                Assert.True(ClientFixture.WaitFor(() => FendaTroSessionManager.ClientIgnoreList.Contains("bob") == (choice == "Ignore")
-                    && FrmClient.formClient.LstRoomList.Nodes["Observing"].Nodes["bob"]?.ForeColor == ColorTranslator.FromHtml(color)), choice + " did not take effect");
-            }
+                FrmSettings settings = SettingsTests.Open();
+                ((TabControl)settings.Controls.Find("SettingsTabBox", true)[0]).SelectedTab = (TabPage)settings.Controls.Find("IgnoreTab", true)[0];
+                settings.BeginInvoke(new Action(() => ((Button)settings.Controls.Find("ButtonAddIgnoredUser", true)[0]).PerformClick()));
+            });
+            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmUserInput>().Any(form => form.Visible)), "Ignore User asked nothing");
+            ClientFixture.UI(() =>
+            {
+                FrmUserInput input = Application.OpenForms.OfType<FrmUserInput>().Single();
+                input.TxtInput.Text = "bob";
+                ((Button)input.AcceptButton).PerformClick();
+            });
+            AssertIgnored(true, "Ignore User");
+            ClientFixture.UI(() => Application.OpenForms.OfType<FrmSettings>().Single().Close());
+            AvatarMenu("Unignore");
+            AssertIgnored(false, "Unignore after Ignore User");
         }
 
         [Fact]

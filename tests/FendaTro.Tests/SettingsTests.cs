@@ -13,7 +13,7 @@ namespace FendaTro.Tests
         private static global::FendaTro.Properties.Settings Settings => global::FendaTro.Properties.Settings.Default;
 
         /// <summary>Options > User Preferences, as the user opens it (UI thread).</summary>
-        private static FrmSettings Open()
+        internal static FrmSettings Open()
         {
             WindowTests.Item("ClientMenuBar", "OptionsUserPreferences").PerformClick();
             return Application.OpenForms.OfType<FrmSettings>().Single();
