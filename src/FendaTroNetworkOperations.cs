@@ -51,6 +51,12 @@ namespace FendaTro
                 Progress<string> commandRelay = new Progress<string>(FendaTroCommandRouter.RouteCommand);
 
                 await FendaTroNetworkStack.Connect(serverAddress, serverPort, serverAttempts, logRelay, commandRelay);
+                // A connect that failed leaves Reconnect to try again.
+                if (IsClientConnected() == false)
+                {
+                    FrmClient.formClient.VPlacesReconnect.Enabled = true;
+                    FrmClient.formClient.VPlacesDisconnect.Enabled = false;
+                }
             }
         }
 
@@ -68,21 +74,25 @@ namespace FendaTro
         {
             if (IsClientConnected() == true)
             {
+                // A connection ended on purpose is not reported as lost.
+                heartbeat?.Stop();
                 await FendaTroNetworkStack.Disconnect(new Progress<string>(FendaTroNotificationOperations.ShowLogNotification));
             }
         }
 
         public static Stopwatch latencyTracker = new Stopwatch();
+        // The current connection's heartbeat: one runs per connection.
+        private static Timer heartbeat;
         /// <summary>
-        /// Each call creates a new timer and never keeps a reference to it. Calling this twice
-        /// while connected gives two timers and doubles the heartbeats. The -= before += only
-        /// affects the new instance.
+        /// Each call replaces the previous connection's timer with a new one. The -= before +=
+        /// only affects the new instance.
         /// </summary>
         public static void StartClientHeartbeat()
         {
             if (IsClientConnected() == true)
             {
-                var heartbeat = new Timer();
+                heartbeat?.Dispose();
+                heartbeat = new Timer();
                 heartbeat.Tick -= new EventHandler(ClientHeartbeatTick);
                 heartbeat.Tick += new EventHandler(ClientHeartbeatTick);
                 heartbeat.Interval = FendaTroEnvironmentManager.CLIENT_HEARTBEAT_INTERVAL;
@@ -115,6 +125,8 @@ namespace FendaTro
                     heartbeat.Enabled = false;
                     heartbeat.Dispose();
                     FendaTroNotificationOperations.ShowClientNotification("Connection Error", "The connection with " + global::FendaTro.Properties.Settings.Default.ServerAddress + ":" + global::FendaTro.Properties.Settings.Default.ServerPort + " has been lost", "error");
+                    FrmClient.formClient.VPlacesReconnect.Enabled = true;
+                    FrmClient.formClient.VPlacesDisconnect.Enabled = false;
 
                     FendaTroStateOperations.ClientOfflineState();
                 }

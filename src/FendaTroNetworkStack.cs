@@ -10,8 +10,9 @@ using System.Net.Sockets;
 namespace FendaTro
 {
     /// <summary>
-    /// Holds one shared static socket for the whole app, so Connect, Listen, Send, Disconnect and
-    /// IsClientConnected all act on whichever socket the most recent Connect created.
+    /// Holds one shared static socket for the whole app, so Connect, Send, Disconnect and
+    /// IsClientConnected all act on whichever socket the most recent Connect created; each receive
+    /// loop keeps to the socket it was started for.
     /// </summary>
     class FendaTroNetworkStack
     {
@@ -21,8 +22,8 @@ namespace FendaTro
 
         static Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-        // Send and Disconnect run on pool threads; a send that ends after the close would leave
-        // Mono's socket reading as connected, so the two take turns.
+        // Send, Disconnect and the receive loop's close run on pool threads; a send that ends
+        // after the close would leave Mono's socket reading as connected, so they take turns.
         static readonly object socketLock = new object();
 
         /// <summary>Register a connect attempt to a remote host on a remote port expecting a connection-oriented service and maximum number of
@@ -92,6 +93,8 @@ namespace FendaTro
         {
             await Task.Run(() =>
             {
+                // The loop keeps to the socket it was started for, never to one a later Connect makes.
+                Socket clientSocket = FendaTroNetworkStack.clientSocket;
                 // the data receive buffer
                 byte[] data = new byte[8192];
                 // a data "line" is delimited by "<EOVPCR>"
@@ -111,12 +114,12 @@ namespace FendaTro
                         while (!dataLine.EndsWith("<EOVPCR>"))
                         {
                             int received = clientSocket.Receive(data, SocketFlags.None);
-                            // Zero bytes means the server closed its side. Closing here makes
-                            // Connected false, which ends the outer loop once the check below is
-                            // skipped.
+                            // Zero bytes means the server closed its side, or Disconnect shut
+                            // the socket down. Closing here makes Connected false, which ends the
+                            // outer loop once the check below is skipped; no send runs meanwhile.
                             if (received == 0)
                             {
-                                clientSocket.Close();
+                                lock (socketLock) clientSocket.Close();
                                 break;
                             }
                             dataLine += Encoding.UTF8.GetString(data, 0, received);
@@ -142,6 +145,7 @@ namespace FendaTro
                         if (receiveException.ErrorCode == 10004)
                         {
                             // shutdown the connection gracefully then close the socket
+                            lock (socketLock)
                             try
                             {
                                 // Shutdown lets pending data flush before Close. The finally block
@@ -156,6 +160,7 @@ namespace FendaTro
                         else if (receiveException.ErrorCode == 10053)
                         {
                             // shutdown the connection gracefully then close the socket
+                            lock (socketLock)
                             try
                             {
                                 clientSocket.Shutdown(SocketShutdown.Both);
@@ -208,15 +213,9 @@ namespace FendaTro
                 lock (socketLock)
                 if (clientSocket.Connected)
                 {
-                    // shutdown the connection gracefully then close the socket
-                    try
-                    {
-                        clientSocket.Shutdown(SocketShutdown.Both);
-                    }
-                    finally
-                    {
-                        clientSocket.Close();
-                    }
+                    // shutdown the connection gracefully; the receive loop then reads the end of
+                    // the stream and closes the socket, so no receive is left on a closed socket
+                    clientSocket.Shutdown(SocketShutdown.Both);
                     // notify the caller of a disconnect
                     disconnectCallback.Report("The client disconnected from " + Properties.Settings.Default.ServerAddress + ":" + 
                         Properties.Settings.Default.ServerPort);

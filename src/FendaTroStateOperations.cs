@@ -311,6 +311,13 @@ namespace FendaTro
                                 FendaTroChatOperations.SetupChatWindow(FrmClient.formClient.ChatBox, true);
                                 FendaTroChatOperations.WriteChatroomBanner(FrmClient.formClient.ChatBox, "Welcome to ", roomName);
 
+                                // Every join starts observing, so the Room box and the observe
+                                // button start there too; a running cooldown shows the new Tag.
+                                FrmClient.formClient.TxtRoom.Enabled = false;
+                                FrmClient.formClient.ObservingState.Tag = "ENTER";
+                                FrmClient.formClient.ObservingState.Image = global::FendaTro.Properties.Resources.enter;
+                                if (isObsOnCooldown == false) FrmClient.formClient.ObservingState.Text = "ENTER";
+
                                 // The trailing slash is trimmed so the navigated URL matches the
                                 // room URL form without one.
                                 FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, roomURL.TrimEnd('/'));

@@ -104,8 +104,6 @@ namespace FendaTro.Tests
             lock (typeof(ClientFixture))
             {
                 if (UI(() => FendaTroSessionManager.IsClientSessionActive())) return;
-                // After a sign-out, the old connection's receive loop ends on its own thread and acts on the shared socket.
-                Thread.Sleep(1000);
                 SignIn(Username);
                 Assert.True(WaitFor(() => FendaTroSessionManager.IsClientSessionActive() && FrmClient.formClient.WebBrowser.Source?.ToString().TrimEnd('/') == FendaTroEnvironmentManager.SERVICE_LOBBY, 30000), "sign-in did not reach the lobby");
             }

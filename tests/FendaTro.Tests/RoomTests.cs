@@ -100,12 +100,12 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void EnterButtonTakesTheUserIntoTheRoomAndObserveTakesThemOut()
+        public void EnterButtonTakesTheUserIntoTheRoomAndObserveOrARoomChangeTakesThemOut()
         {
             ClientFixture.SignedIn();
             Go("/room/community/night-owls");
             Assert.True(In("/room/community/night-owls"));
-            foreach (bool observing in new[] { false, true })
+            foreach (bool observing in new[] { false, true, false })
             {
                 // The button is locked for a few seconds after each change.
                 Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ObservingState.Enabled, 10000));
@@ -114,8 +114,10 @@ namespace FendaTro.Tests
                     && (string)FrmClient.formClient.ObservingState.Tag == (observing ? "ENTER" : "OBSERVE") && FrmClient.formClient.TxtRoom.Enabled == !observing));
                 Assert.Contains((observing ? "Observing:" : "Night Owls:") + ClientFixture.Username, Listed());
             }
+            // Every join starts observing: the button offers ENTER again and the Room box is off.
             Go("/room/official/lobby");
             Assert.True(InLobby());
+            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ObservingState.Text == "ENTER" && !FrmClient.formClient.TxtRoom.Enabled, 10000), "the entered state outlived the room change");
         }
 
         [Fact]

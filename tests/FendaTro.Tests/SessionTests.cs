@@ -16,6 +16,18 @@ namespace FendaTro.Tests
 
         internal static void CloseMessages() => ClientFixture.UI(() => Application.OpenForms.OfType<FrmMessages>().ToList().ForEach(form => form.Close()));
 
+        private static bool Online() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled && !FrmClient.formClient.VPlacesReconnect.Enabled;
+
+        private static bool ConnectionErrorShown(int milliseconds) => ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.LblMessage.Text.EndsWith("has been lost")), milliseconds);
+
+        /// <summary>VPlaces > Reconnect, then waits until the client is online and back in the lobby.</summary>
+        private static void Reconnect(string step)
+        {
+            ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
+            Assert.True(ClientFixture.WaitFor(Online), step + ": Reconnect did not go online");
+            Assert.True(RoomTests.InLobby(), step + ": Reconnect did not sign back in");
+        }
+
         [Fact]
         public void DisconnectGoesOfflineAndReconnectSignsBackIntoTheLobby()
         {
@@ -26,16 +38,20 @@ namespace FendaTro.Tests
             // The listing that brings bob in comes before the disconnect, not after it.
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob") != null));
 
-            ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
-            Assert.True(ClientFixture.WaitFor(Offline), "Disconnect did not go offline");
-            Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled));
-            Assert.True(bob.WaitFor("vpchat_send_chatroom_presence_state", p => (string)p["username"] == ClientFixture.Username && !(bool)p["state"], seen) != null, "the server did not see the disconnect");
+            for (int cycle = 1; cycle <= 20; cycle++)
+            {
+                ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
+                Assert.True(ClientFixture.WaitFor(Offline), cycle + ": Disconnect did not go offline");
+                Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled));
+                if (cycle == 1) Assert.True(bob.WaitFor("vpchat_send_chatroom_presence_state", p => (string)p["username"] == ClientFixture.Username && !(bool)p["state"], seen) != null, "the server did not see the disconnect");
+                Reconnect(cycle.ToString());
+            }
 
-            // As a user would, reconnect only once the old connection's receive loop has ended: it acts on the shared socket.
-            Thread.Sleep(1000);
-            ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
-            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.ClientNetworkStatus.Text != "Offline" && FrmClient.formClient.VPlacesDisconnect.Enabled), "Reconnect did not go online");
-            Assert.True(RoomTests.InLobby(), "Reconnect did not sign back in");
+            // The heartbeat of a connection ended on purpose does not report it as lost.
+            ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
+            Assert.True(ClientFixture.WaitFor(Offline));
+            Assert.False(ConnectionErrorShown(FendaTroEnvironmentManager.CLIENT_HEARTBEAT_INTERVAL + 2000), "a Disconnect was reported as a lost connection");
+            Reconnect("last");
         }
 
         [Fact]
@@ -66,16 +82,25 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void HeartbeatOnALostConnectionGoesOffline()
+        public void HeartbeatOnALostConnectionGoesOfflineAndReconnectTriesAgainAfterAFailedConnect()
         {
             ClientFixture.SignedIn();
             // The link ends: the receive loop reads the end of the stream and closes the socket.
             ClientFixture.UI(() => ((Socket)RoomTests.Private(typeof(FendaTroNetworkStack), "clientSocket")).Shutdown(SocketShutdown.Receive));
             Assert.True(ClientFixture.WaitFor(() => !FendaTroNetworkOperations.IsClientConnected()));
             ClientFixture.UI(() => RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new System.Windows.Forms.Timer(), EventArgs.Empty));
-            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmMessages>().Any(form => form.LblMessage.Text.EndsWith("has been lost"))), "no Connection Error notice");
+            Assert.True(ConnectionErrorShown(15000), "no Connection Error notice");
             Assert.True(ClientFixture.WaitFor(Offline));
+            Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled), "Reconnect is not offered after a lost connection");
             CloseMessages();
+
+            // A port nothing listens on: the connect fails after its attempts, and Reconnect is offered again.
+            var settings = global::FendaTro.Properties.Settings.Default;
+            settings.ServerPort = ClientFixture.FreePort().ToString();
+            ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.PerformClick());
+            Assert.True(ClientFixture.WaitFor(() => FrmClient.formClient.VPlacesReconnect.Enabled && Offline()), "Reconnect is not offered after a failed connect");
+            settings.ServerPort = ClientFixture.ChatPort.ToString();
+            Reconnect("after the failed connect");
         }
 
         [Fact]
