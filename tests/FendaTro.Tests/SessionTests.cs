@@ -47,7 +47,9 @@ namespace FendaTro.Tests
                 Reconnect(cycle.ToString());
             }
 
-            // The heartbeat of a connection ended on purpose does not report it as lost.
+            // The heartbeat of a connection ended on purpose does not report it as lost (an earlier
+            // test's lost connection may have left its notice open).
+            CloseMessages();
             ClientFixture.UI(() => FrmClient.formClient.VPlacesDisconnect.PerformClick());
             Assert.True(ClientFixture.WaitFor(Offline));
             Assert.False(ConnectionErrorShown(FendaTroEnvironmentManager.CLIENT_HEARTBEAT_INTERVAL + 2000), "a Disconnect was reported as a lost connection");
@@ -88,7 +90,8 @@ namespace FendaTro.Tests
             // The link ends: the receive loop reads the end of the stream and closes the socket.
             ClientFixture.UI(() => ((Socket)RoomTests.Private(typeof(FendaTroNetworkStack), "clientSocket")).Shutdown(SocketShutdown.Receive));
             Assert.True(ClientFixture.WaitFor(() => !FendaTroNetworkOperations.IsClientConnected()));
-            ClientFixture.UI(() => RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", new System.Windows.Forms.Timer(), EventArgs.Empty));
+            // The connection's own heartbeat timer ticks.
+            ClientFixture.UI(() => RoomTests.Private(typeof(FendaTroNetworkOperations), "ClientHeartbeatTick", RoomTests.Private(typeof(FendaTroNetworkOperations), "heartbeat"), EventArgs.Empty));
             Assert.True(ConnectionErrorShown(15000), "no Connection Error notice");
             Assert.True(ClientFixture.WaitFor(Offline));
             Assert.True(ClientFixture.UI(() => FrmClient.formClient.VPlacesReconnect.Enabled), "Reconnect is not offered after a lost connection");
