@@ -74,8 +74,6 @@ namespace FendaTro
         {
             if (IsClientConnected() == true)
             {
-                // A connection ended on purpose is not reported as lost.
-                heartbeat?.Stop();
                 await FendaTroNetworkStack.Disconnect(new Progress<string>(FendaTroNotificationOperations.ShowLogNotification));
             }
         }
@@ -99,6 +97,15 @@ namespace FendaTro
                 heartbeat.Enabled = true;
                 heartbeat.Start();
             }
+        }
+
+        /// <summary>
+        /// Stops the current connection's heartbeat, so a connection ended on purpose is not
+        /// reported as lost.
+        /// </summary>
+        public static void StopClientHeartbeat()
+        {
+            heartbeat?.Stop();
         }
 
         /// <summary>

@@ -40,6 +40,7 @@ namespace FendaTro
                 return;
             }
 
+            FendaTroNetworkOperations.StopClientHeartbeat();
             FrmClient.formClient.Text = "PeldaNor Chat";
             FrmClient.formClient.ClientNetworkStatus.Text = "Offline";
             FrmClient.formClient.ClientConnectionStatus.Text = "Disconnected";

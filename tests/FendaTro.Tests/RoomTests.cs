@@ -23,12 +23,17 @@ namespace FendaTro.Tests
             return type.GetField(name, flags)?.GetValue(owner) ?? type.GetMethod(name, flags).Invoke(owner, arguments);
         }
 
-        /// <summary>Types the room's address into the URL box and presses Enter.</summary>
-        internal static void Go(string path) => ClientFixture.UI(() =>
+        /// <summary>Once the room list shows the user, types the room's address into the URL box and presses Enter.</summary>
+        internal static void Go(string path)
         {
-            FrmClient.formClient.TxtBrowserURL.Text = Url(path);
-            Private(FrmClient.formClient, "TxtBrowserURL_KeyDown", FrmClient.formClient.TxtBrowserURL, new KeyEventArgs(Keys.Enter));
-        });
+            // A join is only sent once the user is listed in the current room.
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username) != null));
+            ClientFixture.UI(() =>
+            {
+                FrmClient.formClient.TxtBrowserURL.Text = Url(path);
+                Private(FrmClient.formClient, "TxtBrowserURL_KeyDown", FrmClient.formClient.TxtBrowserURL, new KeyEventArgs(Keys.Enter));
+            });
+        }
 
         /// <summary>Waits until the room list holds the test user in the room at the path.</summary>
         internal static bool In(string path) => ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username)?.ChatroomURL == Url(path));
