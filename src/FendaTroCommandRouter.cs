@@ -716,8 +716,8 @@ namespace FendaTro
 
             if (state)
             {
-                // List.Add does not check for an existing entry, and List.Remove below removes one
-                // occurrence only.
+                // This reply is the only place a name is added (Settings and the avatar menu just
+                // ask the server), so List.Remove below takes it out again.
                 FendaTroSessionManager.ClientIgnoreList.Add(username);
 
                 if (roomUser != null)

@@ -55,8 +55,8 @@ namespace FendaTro
             FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, FendaTroEnvironmentManager.SERVICE_DOMAIN + "/chat/login");
 
             // The teardown order matters: local room state is cleared, then the disconnect request
-            // is sent, then the socket is closed. ClientSend and ClientDisconnect are async void,
-            // so the close may start before the send has finished.
+            // is sent, then the socket is shut down (its receive loop closes it). ClientSend and
+            // ClientDisconnect are async void, so the shutdown may start before the send has finished.
             if (FendaTroSessionManager.IsClientSessionActive() == true)
             {
                 FendaTroRoomUser.RemoveAllCurrentRoomUsers();
