@@ -5,11 +5,10 @@ using System.Net;
 using System.Net.Sockets;
 using ChatService;
 
-int Port(string name, int fallback) => Array.IndexOf(args, name) is var i and >= 0 && i + 1 < args.Length ? int.Parse(args[i + 1]) : fallback;
-int chatPort = Port("--chat-port", 18888), httpPort = Port("--http-port", 18080);
+string? Option(string name) => Array.IndexOf(args, name) is var i and >= 0 && i + 1 < args.Length ? args[i + 1] : null;
+int chatPort = int.Parse(Option("--chat-port") ?? "18888"), httpPort = int.Parse(Option("--http-port") ?? "18080");
 
-string seedFile = Array.IndexOf(args, "--seed") is var s and >= 0 && s + 1 < args.Length ? args[s + 1] : Path.Combine(AppContext.BaseDirectory, "seed.json");
-var store = new Store($"http://127.0.0.1:{httpPort}", seedFile);
+var store = new Store($"http://127.0.0.1:{httpPort}", Option("--seed") ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
 Wire.LoadKey(Path.Combine(AppContext.BaseDirectory, "server-private-key.xml"));
 
 var builder = WebApplication.CreateSlimBuilder();
