@@ -230,6 +230,9 @@ namespace FendaTro
             }
 
             clientRoomUserInfo.Avatar.LoadAsync(FendaTroEnvironmentManager.SERVICE_DOMAIN + avatar);
+            // WaitOnLoad is true, so the new image is in place here. Mono raises no LoadCompleted
+            // for such a load, so the handler's work (Tag, ignore picture, position) is done now.
+            Avatar_LoadCompleted(clientRoomUserInfo.Avatar, null);
 
             FendaTroUtilityOperations.ShowProfileAvatar(username, avatar);
         }

@@ -214,6 +214,29 @@ namespace FendaTro.Tests
         }
 
         [Fact]
+        public void AnAvatarChangedInTheRoomIsTheOneIgnoreAndUnignoreKeep()
+        {
+            ClientFixture.SignedIn();
+            using Peer bob = Peer.SignIn("bob");
+            bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
+            Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob")?.Avatar.Tag != null));
+            void Change(string path, Size size)
+            {
+                bob.Send("vpchat_request_avatar_image_update", new { avatar_path = path });
+                Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob").Avatar.ImageLocation == Url(path)
+                    && ((Image)FendaTroRoomUser.GetRoomUser("bob").Avatar.Tag).Size == size), "the avatar kept the picture it had before " + path);
+            }
+            Change("/images/products/roles/staff.png", new Size(16, 16));
+            AvatarMenu("Ignore");
+            AssertIgnored(true, "Ignore");
+            Change("/images/avatars/default.png", new Size(48, 64));
+            AssertIgnored(true, "A change while ignored");
+            AvatarMenu("Unignore");
+            AssertIgnored(false, "Unignore");
+            Assert.Equal(new Size(48, 64), ClientFixture.UI(() => FendaTroRoomUser.GetRoomUser("bob").Avatar.Image.Size));
+        }
+
+        [Fact]
         public void LocateFindsTheOtherUserAndGoToJoinsTheirRoom()
         {
             ClientFixture.SignedIn();
