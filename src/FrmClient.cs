@@ -617,9 +617,10 @@ namespace FendaTro
             if (tabs != null)
             {
                 // Only right-clicks are handled. The loop records which tab rectangle holds the
-                // cursor before the menu opens.
+                // cursor before the menu opens; a click on no tab leaves none chosen.
                 if(TabRightClick != null && e.Button == MouseButtons.Right)
                 {
+                    rightClickedTabIndex = -1;
                     for (int i = 0; i < TabBox.TabPages.Count; i++)
                     {
                         if (TabBox.GetTabRect(i).Contains(e.Location))

@@ -27,10 +27,13 @@ namespace FendaTro.Tests
             TabControl tabs = FrmClient.formClient.TabBox;
             int index = tabs.TabPages.IndexOfKey(tabName);
             Rectangle header = tabs.GetTabRect(index);
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + 5, header.Y + 5, 0) });
+            RightClickAt(header.X + 5, header.Y + 5);
             Assert.True(Menu("TabRightClick").Visible);
             Assert.Equal(index, typeof(FrmClient).GetField("rightClickedTabIndex", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FrmClient.formClient));
         }
+
+        private static void RightClickAt(int x, int y) => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(FrmClient.formClient.TabBox, new object[] { new MouseEventArgs(MouseButtons.Right, 1, x, y, 0) });
 
         [Fact]
         public void TheEmojiPanelOpensInTheCurrentTabAndAClickAppendsTheShortcode()
@@ -108,21 +111,30 @@ namespace FendaTro.Tests
         }
 
         [Fact]
-        public void TheTabMenuClosesNeitherTheFixedTabsNorAHookTab()
+        public void TheTabMenuClosesNeitherTheFixedTabsNorAHookTabNorATabAfterAClickBesideTheTabs()
         {
             ClientFixture.SignedIn();
-            string[] names = { "ChatTab", "LogTab", "hook-tabsIMTabPage" };
+            string[] names = { "ChatTab", "LogTab", "hook-tabsIMTabPage", "im-tabsIMTabPage" };
             Assert.True(ClientFixture.UI(() =>
             {
                 FendaTroIMOperations.CreateInstantMessageTab("hook-tabs", false, "hook");
-                foreach (string tabName in names)
+                FendaTroIMOperations.CreateInstantMessageTab("im-tabs", false, "im");
+                foreach (string tabName in names.Take(3))
                 {
                     RightClick(tabName);
                     Menu("TabRightClick").Items["TabRightClickClose"].PerformClick();
                     Menu("TabRightClick").Close();
                 }
+                // A right-click on the IM tab, then one on the empty strip beside the last tab, chooses no tab.
+                RightClick("im-tabsIMTabPage");
+                Menu("TabRightClick").Close();
+                Rectangle last = FrmClient.formClient.TabBox.GetTabRect(FrmClient.formClient.TabBox.TabCount - 1);
+                RightClickAt(last.Right + 20, last.Y + 5);
+                Menu("TabRightClick").Items["TabRightClickClose"].PerformClick();
+                Menu("TabRightClick").Close();
                 bool kept = names.All(FrmClient.formClient.TabBox.TabPages.ContainsKey);
                 FendaTroIMOperations.CloseInstantMessageTab("hook-tabs");
+                FendaTroIMOperations.CloseInstantMessageTab("im-tabs");
                 return kept;
             }));
         }
