@@ -56,9 +56,10 @@ namespace FendaTro
                     string jsonContent = await httpResponseMessage.Content.ReadAsStringAsync();
                     JsonNode jsonNode = JsonNode.Parse(jsonContent);
 
-                    // Replies must carry "success" and "response"; if either is missing, the null
-                    // access throws and is reported as a connection error, as are non-JSON bodies.
-                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"].ToString()))
+                    // Replies must carry "success"; if it is missing, the null access throws and is
+                    // reported as a connection error, as are non-JSON bodies. A success with an
+                    // empty "response", or a failure without an "error", shows no notice.
+                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"]?.ToString()))
                     {
                         // Endpoints with a dedicated view return early and show no generic success
                         // notice.
@@ -92,7 +93,7 @@ namespace FendaTro
                             FendaTroNotificationOperations.ShowClientNotification("Request Successful", jsonNode["response"].ToString(), "info");
                         }
                     }
-                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"]?.ToString()))
                     {
                         FendaTroNotificationOperations.ShowClientNotification("Request Failed", jsonNode["error"].ToString(), "error");
                     }
@@ -123,7 +124,7 @@ namespace FendaTro
                     string jsonContent = await httpResponseMessage.Content.ReadAsStringAsync();
                     JsonNode jsonNode = JsonNode.Parse(jsonContent);
 
-                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"].ToString()))
+                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"]?.ToString()))
                     {
                         if (endpoint == FendaTroEnvironmentManager.API_DELETE_FAVORITE)
                         {
@@ -136,7 +137,7 @@ namespace FendaTro
                             FendaTroNotificationOperations.ShowClientNotification("Request Successful", jsonNode["response"].ToString(), "info");
                         }
                     }
-                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"]?.ToString()))
                     {
                         FendaTroNotificationOperations.ShowClientNotification("Request Failed", jsonNode["error"].ToString(), "error");
                     }
@@ -166,7 +167,7 @@ namespace FendaTro
                     string jsonContent = await httpResponseMessage.Content.ReadAsStringAsync();
                     JsonNode jsonNode = JsonNode.Parse(jsonContent);
 
-                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"].ToString()))
+                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"]?.ToString()))
                     {
                         // A profile update whose response holds an avatar path is relayed over the
                         // chat connection so others see the new image.
@@ -185,7 +186,7 @@ namespace FendaTro
                             FendaTroNotificationOperations.ShowClientNotification("Request Successful", jsonNode["response"].ToString(), "info");
                         }
                     }
-                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"]?.ToString()))
                     {
                         FendaTroNotificationOperations.ShowClientNotification("Request Failed", jsonNode["error"].ToString(), "error");
                     }
@@ -216,7 +217,7 @@ namespace FendaTro
                     string jsonContent = await httpResponseMessage.Content.ReadAsStringAsync();
                     JsonNode jsonNode = JsonNode.Parse(jsonContent);
 
-                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"].ToString()))
+                    if (Convert.ToBoolean(jsonNode["success"].ToString()) && !string.IsNullOrWhiteSpace(jsonNode["response"]?.ToString()))
                     {
                         if (endpoint == FendaTroEnvironmentManager.API_CREATE_FAVORITE)
                         {
@@ -227,7 +228,7 @@ namespace FendaTro
                             FendaTroNotificationOperations.ShowClientNotification("Request Successful", jsonNode["response"].ToString(), "info");
                         }
                     }
-                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(jsonNode["error"]?.ToString()))
                     {
                         FendaTroNotificationOperations.ShowClientNotification("Request Failed", jsonNode["error"].ToString(), "error");
                     }

@@ -64,13 +64,13 @@ namespace FendaTro
                         // 10061 == unlistened remote host - inform client and avoid tight looping
                         if ((connectException.ErrorCode == 11001) || (connectException.ErrorCode == 10061))
                         {
-                            // On the first failure with maxRetries 3, this reports 3 retries left,
-                            // although only two more attempts follow.
+                            // On the first failure with maxRetries 3, this reports the two attempts
+                            // that follow.
                             connectCallback.Report($"Failed to establish a connection with {remoteHost}:{remotePort}. " +
-                                $"Retrying {maxRetries - connectAttempts} more time(s) before giving up");
-                            // Only these two error codes count toward the limit.
-                            connectAttempts++;
+                                $"Retrying {maxRetries - connectAttempts - 1} more time(s) before giving up");
                         }
+                        // Every failed attempt counts toward the limit, whatever its error code.
+                        connectAttempts++;
                     }
                 }
                 // if we have connected...
@@ -83,6 +83,8 @@ namespace FendaTro
                 // otherwise, inform the client that we have failed and cannot connect to the remote host
                 else
                 {
+                    // The failed socket is closed; the next Connect makes a new one.
+                    clientSocket.Close();
                     connectCallback.Report($"Failed to establish a connection with {remoteHost}:{remotePort} after {maxRetries} " +
                         $"attempts. Please check your Internet connection and try again");
                 }
@@ -97,6 +99,10 @@ namespace FendaTro
                 Socket clientSocket = FendaTroNetworkStack.clientSocket;
                 // the data receive buffer
                 byte[] data = new byte[8192];
+                // One decoder for the whole stream keeps a character whose bytes are split between
+                // two reads until its last byte comes.
+                Decoder decoder = Encoding.UTF8.GetDecoder();
+                char[] chars = new char[Encoding.UTF8.GetMaxCharCount(data.Length)];
                 // a data "line" is delimited by "<EOVPCR>"
                 // hit the buffer with NULLs and then start the receive
                 string dataLine = string.Empty;
@@ -105,13 +111,11 @@ namespace FendaTro
                     // connection-oriented socket (read TCP)... must be connected prior to receive
                     try
                     {
-                        dataLine = String.Empty;
                         Array.Clear(data, 0, data.Length);
-                        // Keeps receiving until the text gathered so far ends with the tag, so a
-                        // message split across several reads is joined before it is reported. If
-                        // one read holds a whole message plus the start of the next, reading goes
-                        // on until the later message also ends with the tag.
-                        while (!dataLine.EndsWith("<EOVPCR>"))
+                        // Keeps receiving until the text gathered so far holds a tag, so a message
+                        // split across several reads is joined before it is reported. Text after
+                        // the last tag is the start of the next message and is kept for it.
+                        while (!dataLine.Contains("<EOVPCR>"))
                         {
                             int received = clientSocket.Receive(data, SocketFlags.None);
                             // Zero bytes means the server closed its side, or Disconnect shut
@@ -122,24 +126,27 @@ namespace FendaTro
                                 lock (socketLock) clientSocket.Close();
                                 break;
                             }
-                            dataLine += Encoding.UTF8.GetString(data, 0, received);
+                            dataLine += new string(chars, 0, decoder.GetChars(data, 0, received, chars, 0));
                         }
-                        // if received has ended with the "<EOVPCR>" tag, process the received data and
-                        // move the receive data to the UI through the progress object...
-                        if (dataLine.EndsWith("<EOVPCR>"))
+                        // if received holds the "<EOVPCR>" tag, process the received data up to the
+                        // last tag and move the receive data to the UI through the progress object...
+                        if (dataLine.Contains("<EOVPCR>"))
                         {
                             // One block may hold several messages. For example
-                            // "A<EOVPCR>B<EOVPCR>" reports "A" and then "B", without tags.
-                            // RemoveEmptyEntries drops the empty piece between two adjacent tags,
-                            // so an empty message is never reported.
-                            var dataLineParts = dataLine.Split(new string[] { "<EOVPCR>" }, StringSplitOptions.RemoveEmptyEntries);
+                            // "A<EOVPCR>B<EOVPCR>C" reports "A" and then "B", without tags, and
+                            // keeps "C". RemoveEmptyEntries drops the empty piece between two
+                            // adjacent tags, so an empty message is never reported.
+                            int end = dataLine.LastIndexOf("<EOVPCR>", StringComparison.Ordinal) + "<EOVPCR>".Length;
+                            var dataLineParts = dataLine.Substring(0, end).Split(new string[] { "<EOVPCR>" }, StringSplitOptions.RemoveEmptyEntries);
+                            dataLine = dataLine.Substring(end);
                             foreach (var dataLinePart in dataLineParts)
                             {
                                 listenCallback.Report(dataLinePart);
                             }
                         }
                     }
-                    // catch Windows socket error codes 10004 (blocking call interrupted) and 10053 (connection aborted)
+                    // catch Windows socket error codes 10004 (blocking call interrupted), 10053 (connection aborted)
+                    // and any other, such as 10054 (connection reset)
                     catch (SocketException receiveException)
                     {
                         if (receiveException.ErrorCode == 10004)
@@ -157,7 +164,7 @@ namespace FendaTro
                                 clientSocket.Close();
                             }
                         }
-                        else if (receiveException.ErrorCode == 10053)
+                        else
                         {
                             // shutdown the connection gracefully then close the socket
                             lock (socketLock)

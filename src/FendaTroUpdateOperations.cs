@@ -51,7 +51,7 @@ namespace FendaTro
             }
         }
 
-        public static void DownloadUpdate()
+        public static async void DownloadUpdate()
         {
             using (var client = new WebClient())
             {
@@ -62,10 +62,9 @@ namespace FendaTro
                     try
                     {
                         string destinationFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "installer.exe");
-                        // DownloadFileAsync returns at once, so the success notice is shown before
-                        // the download finishes. The catch block sees only errors raised when the
-                        // download starts.
-                        client.DownloadFileAsync(new Uri(FendaTroEnvironmentManager.SERVICE_DOMAIN + "/files/installer.exe"), destinationFile);
+                        // The download is awaited, so the success notice is shown only once it has
+                        // finished, and the catch block sees an error raised at any point of it.
+                        await client.DownloadFileTaskAsync(new Uri(FendaTroEnvironmentManager.SERVICE_DOMAIN + "/files/installer.exe"), destinationFile);
                         FendaTroNotificationOperations.ShowClientNotification("Client Update Available", "A newer client version was downloaded and placed on your desktop", "info");
                     }
                     catch (Exception)

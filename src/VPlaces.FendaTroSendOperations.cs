@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace FendaTro
@@ -187,10 +188,10 @@ namespace FendaTro
         {
             clientRequestBuffer.Clear();
             clientRequestBuffer.Add("type", "vpchat_request_avatar_coordinates_update");
-            // The coordinates are sent as strings made with the current culture's ToString, so the
-            // decimal separator follows the user's locale settings.
-            AddParameter("avatar_x_coordinate", avatarXCoordinate.ToString());
-            AddParameter("avatar_y_coordinate", avatarYCoordinate.ToString());
+            // The coordinates are sent as strings made with the invariant culture, so the decimal
+            // separator is a point whatever the user's locale settings.
+            AddParameter("avatar_x_coordinate", avatarXCoordinate.ToString(CultureInfo.InvariantCulture));
+            AddParameter("avatar_y_coordinate", avatarYCoordinate.ToString(CultureInfo.InvariantCulture));
             return FormatClientRequest();
         }
 
@@ -294,9 +295,7 @@ namespace FendaTro
         public static string SendGameJoinRequest(string game)
         {
             clientRequestBuffer.Clear();
-            // This builder sends the same type string as SendServerKickRequest, so the receiver
-            // tells the two apart only by their parameters.
-            clientRequestBuffer.Add("type", "vpchat_request_host_server_kick");
+            clientRequestBuffer.Add("type", "vpchat_request_game_join");
             AddParameter("game", game);
             return FormatClientRequest();
         }

@@ -180,6 +180,11 @@ namespace FendaTro.Tests
                     // The download may still hold the file open.
                     try { return File.ReadAllBytes(saved).SequenceEqual(installer); } catch (IOException) { return false; }
                 }), "the installer was not saved");
+
+                // A download that fails is not announced as placed on the desktop.
+                File.Delete(Path.Combine(folder, "installer.exe"));
+                ClientFixture.UI(() => FendaTroUpdateOperations.CheckForUpdates());
+                Assert.False(UpdateNoticeShown(3000), "a failed download was announced");
             }
             finally
             {

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -161,6 +163,18 @@ namespace FendaTro.Tests
             Assert.True(dropped[0] > 0 && dropped[1] > 0);
             Assert.Equal(dropped[0], (double)seen["avatar_x_coordinate"], 6);
             Assert.Equal(dropped[1], (double)seen["avatar_y_coordinate"], 6);
+
+            // The position goes out with a decimal point in a locale that writes a comma.
+            string request = ClientFixture.UI(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try { return FendaTroSendOperations.SendAvatarChatroomPositionUpdateRequest(12.5, 50); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+            });
+            JToken sent = JObject.Parse(request.Replace("<EOVPCR>", ""))["request"];
+            JObject command = JObject.Parse(FendaTroCryptoOperations.DecryptAndDecompressData(Convert.FromBase64String((string)sent["data"]), Convert.FromBase64String((string)sent["vector"])));
+            Assert.Equal("12.5", (string)JObject.Parse((string)command["parameters"])["avatar_x_coordinate"]);
             Go("/room/official/lobby");
             Assert.True(InLobby());
         }
