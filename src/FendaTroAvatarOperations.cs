@@ -15,12 +15,10 @@ namespace FendaTro
         /* Convert base64 string to an image object. */
         public static Image Base64ToImage(string b64String)
         {
-            // The stream is disposed when the method returns, while GDI+ may still read from it
-            // for some formats.
-            using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(b64String)))
-            {
-                return Image.FromStream(memoryStream);
-            }
+            // The stream is left open for the image's lifetime, as GDI+ may still read from it
+            // when the image is drawn or saved.
+            MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(b64String));
+            return Image.FromStream(memoryStream);
         }
 
         /* Convert an image object to base64 string. */
@@ -111,7 +109,9 @@ namespace FendaTro
                 };
 
                 avatarToolTipControl.SetToolTip(localAvatar, username);
-                // The typing bubble is a child control named "typingBubble" and starts hidden.
+                // The typing bubble is a child control named "typingBubble" and starts hidden. The
+                // reused avatar's bubble from an earlier call is disposed, so it holds just one.
+                localAvatar.Controls["typingBubble"]?.Dispose();
                 localAvatar.Controls.Add(typingBubble);
 
                 try
@@ -896,7 +896,7 @@ namespace FendaTro
                 {
                     // The move cursor is set here and put back to default only in MouseUp, and
                     // only when the room user is found.
-                    FrmClient.formClient.Cursor = new Cursor(Properties.Resources.move.Handle);
+                    FrmClient.formClient.Cursor = FendaTroHookOperations.moveCursor;
                     // The grab point within the avatar, used by MouseMove as the drag offset.
                     avatarPreviousX = e.X;
                     avatarPreviousY = e.Y;
@@ -958,12 +958,12 @@ namespace FendaTro
                             // gives a percentage of the free travel room rather than of the
                             // browser width. For example, X 400 in an 800-wide browser with a
                             // 100-wide avatar gives 400 / 700 * 100, about 57.14. If the avatar is
-                            // as wide or tall as the browser, the divisor is zero and the double
-                            // division yields NaN or infinity instead of throwing.
-                            double normalizedX = ((double)clientAvatar.Location.X /
-                                (webBrowser.Width - clientAvatar.Width)) * 100;
-                            double normalizedY = ((double)clientAvatar.Location.Y /
-                                (webBrowser.Height - clientAvatar.Height)) * 100;
+                            // as wide or tall as the browser, there is no room to travel and the
+                            // position is 0, where the drag's clamp has put it.
+                            double normalizedX = webBrowser.Width > clientAvatar.Width ? ((double)clientAvatar.Location.X /
+                                (webBrowser.Width - clientAvatar.Width)) * 100 : 0;
+                            double normalizedY = webBrowser.Height > clientAvatar.Height ? ((double)clientAvatar.Location.Y /
+                                (webBrowser.Height - clientAvatar.Height)) * 100 : 0;
 
                             clientRoomUserInfo.NormalizedAvatarXCoordinate = normalizedX;
                             clientRoomUserInfo.NormalizedAvatarYCoordinate = normalizedY;

@@ -140,7 +140,7 @@ namespace FendaTro
                 return;
             }
 
-            // IsTabSelected throws for a name that is not a tab, so existence is checked first.
+            // A name that is not a tab marks nothing.
             int tabIndex = tabBox.TabPages.IndexOfKey(tabName);
 
             if (tabIndex < 0 || FendaTroUtilityOperations.IsTabSelected(tabName))

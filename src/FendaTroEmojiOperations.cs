@@ -17,11 +17,11 @@ namespace FendaTro
         /// the class is first touched, so a missing resource fails at type initialization rather
         /// than per message. Keys are used as regular expressions by ParseEmoji, so any key
         /// containing regex metacharacters would match more than its literal text. The bare "yak"
-        /// key has no colons and so replaces that word anywhere in a message, including inside
-        /// other words, with the same image as ":poo:" and ":yak:". Entries are applied in
-        /// dictionary enumeration order, which for a list built only by adds follows insertion
-        /// order; a key that is a substring of a later one would be replaced first and break the
-        /// longer match.
+        /// key has no colons: it replaces that word standing alone, never inside other words or
+        /// the base64 of an image already put in, with the same image as ":poo:" and ":yak:".
+        /// Entries are applied in dictionary enumeration order, which for a list built only by
+        /// adds follows insertion order; a key that is a substring of a later one would be
+        /// replaced first and break the longer match.
         /// </summary>
         private static readonly Dictionary<string, string> emojiMap = new Dictionary<string, string> 
         {
@@ -55,7 +55,7 @@ namespace FendaTro
             { ":laughing:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._28)+"'>" },
             { ":poo:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._29)+"'>" },
             { ":yak:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._29)+"'>" },
-            { "yak", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._29)+"'>" },
+            { @"(?<![\w+/=])yak(?![\w+/=])", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._29)+"'>" },
             { ":cold:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._30)+"'>" },
             { ":bigsmile:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._31)+"'>" },
             { ":kissy:", "<img style='vertical-align:middle;' " + "src='data:image/png;base64,"+FendaTroAvatarOperations.ImageToBase64(Properties.Resources._32)+"'>" },

@@ -10,6 +10,11 @@ namespace FendaTro
     {
         public static bool isAvatarHooked;
 
+        // Made once rather than on every drag step; the icons stay referenced for as long as the
+        // cursors made from their handles.
+        private static readonly Icon hookIcon = Properties.Resources.hook, moveIcon = Properties.Resources.move;
+        internal static readonly Cursor hookCursor = new Cursor(hookIcon.Handle), moveCursor = new Cursor(moveIcon.Handle);
+
         /// <summary>
         /// Runs on every drag step with sendRequest false to switch the cursor, and with
         /// sendRequest true to ask the server for a join. The cursor and isAvatarHooked keep the
@@ -59,7 +64,7 @@ namespace FendaTro
                 // is dropped to that user's right, so "right" is sent.
                 if (leftBounds.IntersectsWith(userBounds))
                 {
-                    FrmClient.formClient.Cursor = new Cursor(Properties.Resources.hook.Handle);
+                    FrmClient.formClient.Cursor = hookCursor;
                     isAvatarHooked = true;
                     // Without a request the loop stops at the first hit so the hook cursor and
                     // flag are not overwritten by later users.
@@ -72,14 +77,14 @@ namespace FendaTro
                 // on that user's left.
                 if (clientBounds.IntersectsWith(rightBounds))
                 {
-                    FrmClient.formClient.Cursor = new Cursor(Properties.Resources.hook.Handle);
+                    FrmClient.formClient.Cursor = hookCursor;
                     isAvatarHooked = true;
                     if (sendRequest == false)  break;
                     SendHookRequest(chatroomUser.Username, "left");
                     return;
                 }
 
-                FrmClient.formClient.Cursor = new Cursor(Properties.Resources.move.Handle);
+                FrmClient.formClient.Cursor = moveCursor;
                 isAvatarHooked = false;
             }
         }

@@ -118,8 +118,9 @@ namespace FendaTro
         }
 
         /// <summary>
-        /// Removes the tab. The shared emoji panel is moved back to the room tab first, so it does
-        /// not leave with the page, and a selected tab hands the selection to the tab before it.
+        /// Removes and disposes the tab. The shared emoji panel is moved back to the room tab first,
+        /// so it does not leave with the page, and a selected tab hands the selection to the tab
+        /// before it.
         /// </summary>
         public static void CloseInstantMessageTab(string groupName)
         {
@@ -143,8 +144,11 @@ namespace FendaTro
                 emojiPanel.Visible = false;
                 tabBox.TabPages["ChatTab"].Controls.Add(emojiPanel);
             }
+            // The tab before it is shown first: removing the selected tab leaves Mono's TabControl
+            // pointing past its pages.
             if (tabBox.SelectedTab == tab) tabBox.SelectedIndex = tabBox.TabPages.IndexOf(tab) - 1;
             tabBox.TabPages.Remove(tab);
+            tab.Dispose();
         }
 
         /// <summary>

@@ -230,6 +230,9 @@ namespace FendaTro
                     categoryNode.Expand();
                 }
             }
+
+            // A node inserted after a role icon download comes after the caller's count refresh.
+            UpdateCategoryState();
         }
 
         /// <summary>
@@ -480,7 +483,8 @@ namespace FendaTro
             // ForeColor. All other nodes use default drawing.
             if ((e.State & TreeNodeStates.Selected) != 0)
             {
-                e.Graphics.FillRectangle(new SolidBrush(ColorTranslator.FromHtml(Settings.Default.HighlightColor)), e.Bounds);
+                using SolidBrush highlight = new SolidBrush(ColorTranslator.FromHtml(Settings.Default.HighlightColor));
+                e.Graphics.FillRectangle(highlight, e.Bounds);
 
                 // A node without a font of its own is drawn in the list's font (Mono throws on a null font).
                 TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? ((TreeView)sender).Font, e.Bounds, e.Node.ForeColor, TextFormatFlags.VerticalCenter);

@@ -130,6 +130,7 @@ namespace FendaTro
             if (existingUser != null)
             {
                 webBrowser.Controls.Remove(existingUser.Avatar);
+                if (existingUser.Avatar != FrmClient.formClient.LocalAvatar) existingUser.Avatar.Dispose();
                 ChatroomUsers.Remove(existingUser);
             }
 
@@ -178,6 +179,8 @@ namespace FendaTro
             roomUser.Avatar.Visible = false;
 
             webBrowser.Controls.Remove(roomUser.Avatar);
+            // A remote avatar is disposed; the local one is the form's own and is used again.
+            if (roomUser.Avatar != FrmClient.formClient.LocalAvatar) roomUser.Avatar.Dispose();
 
             // Finally, remove them from the master list
             ChatroomUsers.Remove(roomUser);
@@ -213,6 +216,7 @@ namespace FendaTro
                     roomUser.Avatar.Visible = false;
 
                     webBrowser.Controls.Remove(roomUser.Avatar);
+                    if (roomUser.Avatar != FrmClient.formClient.LocalAvatar) roomUser.Avatar.Dispose();
                 }
             }
 

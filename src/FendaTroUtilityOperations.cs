@@ -93,12 +93,13 @@ namespace FendaTro
                     // failure ends in a notice instead of an exception.
                     try
                     {
-                        URL = ValidateURI(URL);
+                        // The address given is kept for the log when it is not supported.
+                        string validURL = ValidateURI(URL);
 
-                        if (URL != null)
+                        if (validURL != null)
                         {
-                            wb2.Source = new Uri(URL.TrimEnd('/'));
-                            FendaTroStateOperations.ShowBrowserNavigationState(URL.TrimEnd('/'));
+                            wb2.Source = new Uri(validURL.TrimEnd('/'));
+                            FendaTroStateOperations.ShowBrowserNavigationState(validURL.TrimEnd('/'));
                         }
                         else
                         {
@@ -184,8 +185,8 @@ namespace FendaTro
                 FendaTroRoomUser sender = user;
 
                 // A name is produced only when the user's current room URL differs from the
-                // target. The stored URL is lowercased, but the target is not.
-                if (!string.IsNullOrWhiteSpace(URL) && !string.IsNullOrWhiteSpace(sender.ChatroomURL) && sender.ChatroomURL.ToLower().TrimEnd('/') != URL.TrimEnd('/'))
+                // target. Both are lowercased, so a case difference alone is the same room.
+                if (!string.IsNullOrWhiteSpace(URL) && !string.IsNullOrWhiteSpace(sender.ChatroomURL) && sender.ChatroomURL.ToLower().TrimEnd('/') != URL.ToLower().TrimEnd('/'))
                 {
                     string chatroomBase = ExtractBaseNameFromURL(URL.TrimEnd('/'));
                     // Eight Base64 characters come from the first six random bytes of the IV.
@@ -402,7 +403,8 @@ namespace FendaTro
         {
             TabControl nc = FrmClient.formClient.TabBox as TabControl;
 
-            return (nc != null && !string.IsNullOrWhiteSpace(name) && nc.SelectedTab == nc.TabPages[nc.TabPages.IndexOfKey(name)]);
+            // A name that is no tab finds null, which is never the selected tab.
+            return (nc != null && !string.IsNullOrWhiteSpace(name) && nc.SelectedTab != null && nc.SelectedTab == nc.TabPages[name]);
         }
         public static void RegisterEmoteClickEvents(Control parent)
         {
@@ -535,9 +537,10 @@ namespace FendaTro
                         {
                             using (Stream remoteImageStream = await httpResponse.Content.ReadAsStreamAsync())
                             {
-                                // The bitmap is built from the stream while the stream is still
-                                // open.
-                                Bitmap image = new Bitmap(remoteImageStream);
+                                // The bitmap is copied from one built on the stream while the stream
+                                // is still open, so it does not need the stream once that closes.
+                                using Bitmap streamImage = new Bitmap(remoteImageStream);
+                                Bitmap image = new Bitmap(streamImage);
 
                                 if (FrmClient.formClient.RoomListImages != null)
                                 {

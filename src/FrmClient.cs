@@ -898,10 +898,9 @@ namespace FendaTro
                         {
                             if (tag.Equals("im", StringComparison.OrdinalIgnoreCase) || tag.Equals("groupchat", StringComparison.OrdinalIgnoreCase))
                             {
-                                // The tab before it is shown first: removing the selected tab leaves Mono's
-                                // TabControl pointing past its pages.
-                                if (tabs.SelectedIndex == rightClickedTabIndex) tabs.SelectedIndex = rightClickedTabIndex - 1;
-                                tabs.TabPages.RemoveAt(rightClickedTabIndex);
+                                // Closed as an IM tab is closed: the tab before it is shown first, the
+                                // shared emoji panel is taken back out, and the page is disposed.
+                                FendaTroIMOperations.CloseInstantMessageTab(clickedTab.Name.Replace("IMTabPage", ""));
                             }
                         }
                     }

@@ -61,9 +61,8 @@ namespace FendaTro
         {
             if (FendaTroSessionManager.IsClientSessionActive())
             {
-                // Checks the untrimmed text, so only 1 to 29 characters are sent. A 30-character
-                // entry passes MaxLength but nothing is sent, and no message is shown.
-                if (!string.IsNullOrWhiteSpace(TxtSearch.Text) && TxtSearch.Text.Length > 0 && TxtSearch.Text.Length < 30)
+                // Checks the untrimmed text, so 1 to 30 characters, the box's MaxLength, are sent.
+                if (!string.IsNullOrWhiteSpace(TxtSearch.Text) && TxtSearch.Text.Length > 0 && TxtSearch.Text.Length <= 30)
                 {
                     // Clears the old rows at once. New rows appear only when ShowResult is called
                     // with the server's reply.

@@ -61,6 +61,8 @@ namespace FendaTro.Tests
                 });
 
                 Assert.Equal(("hi :smile:", ":smile:"), (room, im));
+                // The bare "yak" shortcode is a picture on its own, but stays text inside a word.
+                Assert.Equal((true, "kayak"), (FendaTroEmojiOperations.ParseEmoji("yak").StartsWith("<img"), FendaTroEmojiOperations.ParseEmoji("kayak")));
             }
             finally
             {
@@ -106,7 +108,8 @@ namespace FendaTro.Tests
                 Menu("TabRightClick").Items["TabRightClickClose"].PerformClick();
             });
             ClientFixture.UI(() => FrmClient.formClient.Refresh());
-            Assert.Equal((false, true), ClientFixture.UI(() => (FrmClient.formClient.TabBox.TabPages.ContainsKey(tabName), FrmClient.formClient.TabBox.SelectedTab != null)));
+            Assert.Equal((false, true, false), ClientFixture.UI(() => (FrmClient.formClient.TabBox.TabPages.ContainsKey(tabName), FrmClient.formClient.TabBox.SelectedTab != null,
+                FendaTroUtilityOperations.IsTabSelected(tabName))));
             ClientFixture.UI(() => Menu("TabRightClick").Close());
         }
 
