@@ -738,7 +738,7 @@ namespace FendaTro
                 {
                     // The username comes from the owning menu's Name, which was set to the
                     // username when the avatar was created.
-                    string username = e.ClickedItem.Owner.Name.ToString();
+                    string username = e.ClickedItem.Owner.Name;
                     // ToString gives the item's Text, so these cases must match the current
                     // captions, including Unignore and Unhook.
                     string clickedItem = e.ClickedItem.ToString().ToLower();
@@ -747,16 +747,13 @@ namespace FendaTro
 
                     if (remoteClientRoomUserInfo != null)
                     {
-                        FendaTroRoomUser clientRoomUserInfo =
-                            remoteClientRoomUserInfo;
-
                         switch (clickedItem)
                         {
                             /* View Profile. */
                             case "view profile":
                                 {
                                     await FendaTroAPIOperations.APIGet(
-                                        FendaTroEnvironmentManager.API_REQUEST_PROFILE, clientRoomUserInfo.Username);
+                                        FendaTroEnvironmentManager.API_REQUEST_PROFILE, remoteClientRoomUserInfo.Username);
                                     break;
                                 }
 
@@ -765,24 +762,24 @@ namespace FendaTro
                                 {
                                     // Each request is sent only if the current state differs from
                                     // the wanted one, so repeated clicks send nothing.
-                                    if (FendaTroSessionManager.ClientIgnoreList.Contains(clientRoomUserInfo.Username))
+                                    if (FendaTroSessionManager.ClientIgnoreList.Contains(remoteClientRoomUserInfo.Username))
                                     {
                                         break;
                                     }
                                     FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendIgnoreUserRequest(
-                                        clientRoomUserInfo.Username, true));
+                                        remoteClientRoomUserInfo.Username, true));
                                     break;
                                 }
 
                             /* Unignore. */
                             case "unignore":
                                 {
-                                    if (!FendaTroSessionManager.ClientIgnoreList.Contains(clientRoomUserInfo.Username))
+                                    if (!FendaTroSessionManager.ClientIgnoreList.Contains(remoteClientRoomUserInfo.Username))
                                     {
                                         break;
                                     }
                                     FendaTroNetworkOperations.ClientSend(FendaTroSendOperations.SendIgnoreUserRequest(
-                                        clientRoomUserInfo.Username, false));
+                                        remoteClientRoomUserInfo.Username, false));
                                     break;
                                 }
 
@@ -790,25 +787,25 @@ namespace FendaTro
                             case "send message":
                                 {
                                     FendaTroIMOperations.CreateInstantMessageTab(FendaTroIMOperations.CreateInstantMessageGroupName(FendaTroSessionManager.ClientUsername,
-                                        clientRoomUserInfo.Username), true, "im");
+                                        remoteClientRoomUserInfo.Username), true, "im");
                                     break;
                                 }
 
                             /* Hook. */
                             case "hook":
                                 {
-                                    if (clientRoomUserInfo.IsHooked)
+                                    if (remoteClientRoomUserInfo.IsHooked)
                                     {
                                         break;
                                     }
-                                    FendaTroHookOperations.SendHookRequest(clientRoomUserInfo.Username, "right");
+                                    FendaTroHookOperations.SendHookRequest(remoteClientRoomUserInfo.Username, "right");
                                     break;
                                 }
 
                             /* Unhook. */
                             case "unhook":
                                 {
-                                    if (!clientRoomUserInfo.IsHooked)
+                                    if (!remoteClientRoomUserInfo.IsHooked)
                                     {
                                         break;
                                     }
@@ -822,7 +819,7 @@ namespace FendaTro
                                     // The menu is closed first so that it is not left showing
                                     // behind the modal save dialog.
                                     contextMenu.Hide();
-                                    SaveRemoteAvatarImage(clientRoomUserInfo.Username);
+                                    SaveRemoteAvatarImage(remoteClientRoomUserInfo.Username);
                                     break;
                                 }
 

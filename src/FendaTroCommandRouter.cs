@@ -325,9 +325,9 @@ namespace FendaTro
         private static void ReceiveOfflineMessages(JToken serverResponse)
         {
             JToken jResponseParameters = JsonConvert.DeserializeObject<JObject>(serverResponse["parameters"].ToString());
-            JArray jObject = JsonConvert.DeserializeObject<JArray>(jResponseParameters["offline_messages"].ToString());
+            JArray jOfflineMessages = JsonConvert.DeserializeObject<JArray>(jResponseParameters["offline_messages"].ToString());
 
-            foreach (JToken message in jObject)
+            foreach (JToken message in jOfflineMessages)
             {
                 string messageAuthor = message.Value<string>("author");
                 string messageRecipient = message.Value<string>("recipient");
@@ -433,11 +433,11 @@ namespace FendaTro
         private static void ReceiveChatroomUserListing(JToken serverResponse)
         {
             JToken jResponseParameters = JsonConvert.DeserializeObject<JObject>(serverResponse["parameters"].ToString());
-            JToken jObject = JsonConvert.DeserializeObject<JToken>(jResponseParameters["chatroom_users"].ToString());
+            JToken jChatroomUsers = JsonConvert.DeserializeObject<JToken>(jResponseParameters["chatroom_users"].ToString());
 
             JArray groupMemberData = new JArray();
 
-            foreach (JToken chatroomUser in jObject)
+            foreach (JToken chatroomUser in jChatroomUsers)
             {
                 string username = chatroomUser.Value<string>("username");
                 string cosmeticRole = chatroomUser.Value<string>("cosmetic_role");
@@ -457,8 +457,8 @@ namespace FendaTro
                 // Each group is therefore built once, from its host's entry.
                 if((group_member && group_host))
                 {
-                    JToken gMData = JsonConvert.DeserializeObject<JToken>(chatroomUser["group_info"]?.ToString());
-                    groupMemberData.Add(gMData);
+                    JToken jGroupInfo = JsonConvert.DeserializeObject<JToken>(chatroomUser["group_info"]?.ToString());
+                    groupMemberData.Add(jGroupInfo);
                 }
 
                 // Users are added before any hook is created, so CreateHook can find every member.
@@ -483,7 +483,7 @@ namespace FendaTro
 
             // Avatars are positioned only after every user and hook exists.
             FendaTroAvatarOperations.PositionAvatars();
-            FendaTroRoomListOperations.PopulateRoomList(jObject);
+            FendaTroRoomListOperations.PopulateRoomList(jChatroomUsers);
 
             // Try to enter the chatroom automatically after receiving the initial chatroom user listing.
             FendaTroRoomUser roomUser = FendaTroRoomUser.GetRoomUser(FendaTroSessionManager.ClientUsername);
@@ -566,17 +566,17 @@ namespace FendaTro
             if (Application.OpenForms["FrmLocate"] is FrmLocate)
             {
                 JObject jResponseParameters = JsonConvert.DeserializeObject<JObject>(serverResponse["parameters"].ToString());
-                JArray jObject = JsonConvert.DeserializeObject<JArray>(jResponseParameters["results"].ToString());
+                JArray jResults = JsonConvert.DeserializeObject<JArray>(jResponseParameters["results"].ToString());
 
-                FrmLocate.ShowResult(jObject);
+                FrmLocate.ShowResult(jResults);
             }
 
             if (Application.OpenForms["FrmControlPanel"] is FrmControlPanel)
             {
                 JObject jResponseParameters = JsonConvert.DeserializeObject<JObject>(serverResponse["parameters"].ToString());
-                JArray jObject = JsonConvert.DeserializeObject<JArray>(jResponseParameters["results"].ToString());
+                JArray jResults = JsonConvert.DeserializeObject<JArray>(jResponseParameters["results"].ToString());
 
-                FrmControlPanel.ShowResult(jObject);
+                FrmControlPanel.ShowResult(jResults);
             }
         }
 

@@ -28,13 +28,11 @@ namespace FendaTro
 
             if (observingBtn != null)
             {
-                ToolStripMenuItem observingControlBtn = observingBtn;
-
                 obsCooldownRunning = true;
                 obsCooldownTime = seconds;
                 FendaTroStateOperations.isObsOnCooldown = true;
 
-                observingControlBtn.Text = string.Format("{0} ({1})", observingControlBtn.Tag, obsCooldownTime);
+                observingBtn.Text = string.Format("{0} ({1})", observingBtn.Tag, obsCooldownTime);
 
                 // Cooldown timer
                 Timer observingTimer = new Timer();
@@ -77,12 +75,10 @@ namespace FendaTro
 
         private static void ObservingTimerAction(object sender, EventArgs e)
         {
-            ToolStripMenuItem observingControlBtn = FrmClient.formClient.ObservingState;
+            ToolStripMenuItem observingBtn = FrmClient.formClient.ObservingState;
 
-            if (sender is Timer currentTimer && observingControlBtn != null)
+            if (sender is Timer currentTimer && observingBtn != null)
             {
-                ToolStripMenuItem observingBtn = observingControlBtn;
-
                 // Cleanup happens here rather than in the completion handler so the label reset
                 // and re-enable run on the same timer that owns the display.
                 if (obsCooldownRunning == false)

@@ -26,10 +26,10 @@ namespace FendaTro
             var chatroomUsers = FendaTroRoomUser.ChatroomUsers;
             if (clientAvatar == null || chatroomUsers == null) return;
 
-            var clientBounds = new Rectangle();
-            var leftBounds = new Rectangle();
-            var userBounds = new Rectangle();
-            var rightBounds = new Rectangle();
+            var clientRightEdge = new Rectangle();
+            var clientLeftEdge = new Rectangle();
+            var userRightEdge = new Rectangle();
+            var userLeftEdge = new Rectangle();
 
             foreach (var chatroomUser in chatroomUsers)
             {
@@ -40,29 +40,29 @@ namespace FendaTro
 
                 // Each rectangle is a strip HOOK_SENSITIVITY pixels wide along one vertical edge
                 // of an avatar, spanning its full height.
-                clientBounds.X = clientAvatar.Right - FendaTroEnvironmentManager.HOOK_SENSITIVITY;
-                clientBounds.Y = clientAvatar.Top;
-                clientBounds.Height = clientAvatar.Height;
-                clientBounds.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                clientRightEdge.X = clientAvatar.Right - FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                clientRightEdge.Y = clientAvatar.Top;
+                clientRightEdge.Height = clientAvatar.Height;
+                clientRightEdge.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
 
-                leftBounds.X = clientAvatar.Left;
-                leftBounds.Y = clientAvatar.Top;
-                leftBounds.Height = clientAvatar.Height;
-                leftBounds.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                clientLeftEdge.X = clientAvatar.Left;
+                clientLeftEdge.Y = clientAvatar.Top;
+                clientLeftEdge.Height = clientAvatar.Height;
+                clientLeftEdge.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
 
-                userBounds.X = chatroomUser.Avatar.Right - FendaTroEnvironmentManager.HOOK_SENSITIVITY;
-                userBounds.Y = chatroomUser.Avatar.Top;
-                userBounds.Height = chatroomUser.Avatar.Height;
-                userBounds.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                userRightEdge.X = chatroomUser.Avatar.Right - FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                userRightEdge.Y = chatroomUser.Avatar.Top;
+                userRightEdge.Height = chatroomUser.Avatar.Height;
+                userRightEdge.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
 
-                rightBounds.X = chatroomUser.Avatar.Left;
-                rightBounds.Y = chatroomUser.Avatar.Top;
-                rightBounds.Height = chatroomUser.Avatar.Height;
-                rightBounds.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
+                userLeftEdge.X = chatroomUser.Avatar.Left;
+                userLeftEdge.Y = chatroomUser.Avatar.Top;
+                userLeftEdge.Height = chatroomUser.Avatar.Height;
+                userLeftEdge.Width = FendaTroEnvironmentManager.HOOK_SENSITIVITY;
 
                 // The local left edge touching the other user's right edge means the local avatar
                 // is dropped to that user's right, so "right" is sent.
-                if (leftBounds.IntersectsWith(userBounds))
+                if (clientLeftEdge.IntersectsWith(userRightEdge))
                 {
                     FrmClient.formClient.Cursor = hookCursor;
                     isAvatarHooked = true;
@@ -75,7 +75,7 @@ namespace FendaTro
 
                 // The local right edge touching the other user's left edge puts the local avatar
                 // on that user's left.
-                if (clientBounds.IntersectsWith(rightBounds))
+                if (clientRightEdge.IntersectsWith(userLeftEdge))
                 {
                     FrmClient.formClient.Cursor = hookCursor;
                     isAvatarHooked = true;

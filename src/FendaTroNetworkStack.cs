@@ -197,9 +197,8 @@ namespace FendaTro
                         // Send()... default is blocking... assuming the connection is good, send the message...
                         try
                         {
-                            // The 0 is SocketFlags.None, and this call blocks until the data has
-                            // been handed to the socket.
-                            clientSocket.Send(sentMessage, 0);
+                            // This call blocks until the data has been handed to the socket.
+                            clientSocket.Send(sentMessage, SocketFlags.None);
                         }
                         catch (SocketException)
                         {

@@ -265,14 +265,14 @@ namespace FendaTro
                 return;
             }
 
-            int categoryIndex = roomList.ImageList.Images.IndexOfKey("observing");
+            int imageIndex = roomList.ImageList.Images.IndexOfKey("observing");
 
             if (!category.Equals("Observing", StringComparison.OrdinalIgnoreCase))
             {
-                categoryIndex = roomList.ImageList.Images.IndexOfKey("chatroomalt");
+                imageIndex = roomList.ImageList.Images.IndexOfKey("chatroomalt");
             }
 
-            TreeNode node = new TreeNode(" " + category, categoryIndex, categoryIndex)
+            TreeNode node = new TreeNode(" " + category, imageIndex, imageIndex)
             {
                 Name = category,
                 Tag = category,

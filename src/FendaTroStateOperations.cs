@@ -52,7 +52,7 @@ namespace FendaTro
             FendaTroChatOperations.SetupChatWindow(FrmClient.formClient.ChatBox, true);
             FendaTroChatOperations.SetupChatWindow(FrmClient.formClient.GlobalBox, true);
             FendaTroChatOperations.SetupChatWindow(FrmClient.formClient.ServerBox, true);
-            FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, FendaTroEnvironmentManager.SERVICE_DOMAIN + "/chat/login");
+            FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, FendaTroEnvironmentManager.SERVICE_LOGIN);
 
             // The teardown order matters: local room state is cleared, then the disconnect request
             // is sent, then the socket is shut down (its receive loop closes it). ClientSend and
@@ -210,7 +210,7 @@ namespace FendaTro
             {
                 if (FrmClient.formClient.ObservingState != null)
                 {
-                    if ((FrmClient.formClient.TxtRoom as TextBox) != null)
+                    if (FrmClient.formClient.TxtRoom != null)
                     {
                         if (!string.IsNullOrWhiteSpace(username))
                         {
@@ -218,7 +218,7 @@ namespace FendaTro
                             {
                                 if (observing == true)
                                 {
-                                    (FrmClient.formClient.TxtRoom as TextBox).Enabled = false;
+                                    FrmClient.formClient.TxtRoom.Enabled = false;
                                     
                                     if (isObsOnCooldown == false)
                                     {
@@ -231,7 +231,7 @@ namespace FendaTro
                                 }
                                 else
                                 {
-                                    (FrmClient.formClient.TxtRoom as TextBox).Enabled = true;
+                                    FrmClient.formClient.TxtRoom.Enabled = true;
                                     
                                     if (isObsOnCooldown == false)
                                     {
@@ -255,17 +255,15 @@ namespace FendaTro
             {
                 if (user != null)
                 {
-                    FendaTroRoomUser changeState = user;
-                    
                     if (observingState == true)
                     {
-                        FendaTroRoomUser.StartObservingChatroom(changeState);
-                        ShowObservingButtonState(changeState.Username, observingState);
+                        FendaTroRoomUser.StartObservingChatroom(user);
+                        ShowObservingButtonState(user.Username, observingState);
                     }
                     else
                     {
-                        FendaTroRoomUser.StopObservingChatroom(changeState);
-                        ShowObservingButtonState(changeState.Username, observingState);
+                        FendaTroRoomUser.StopObservingChatroom(user);
+                        ShowObservingButtonState(user.Username, observingState);
                     }
                 }
             }
@@ -277,19 +275,17 @@ namespace FendaTro
             {
                 if (user != null)
                 {
-                    FendaTroRoomUser ignoreUser = user;
-
                     // Ignored users are re-added under "Observing" or under their room, so the
                     // node is rebuilt in the same place with fresh styling.
-                    if (ignoreUser.IsObservingChatroom)
+                    if (user.IsObservingChatroom)
                     {
-                        FendaTroRoomListOperations.RemoveUserNode(ignoreUser.Username);
-                        FendaTroRoomListOperations.AddUserNode("Observing", ignoreUser.Username, ignoreUser.CosmeticRole);
+                        FendaTroRoomListOperations.RemoveUserNode(user.Username);
+                        FendaTroRoomListOperations.AddUserNode("Observing", user.Username, user.CosmeticRole);
                     }
                     else
                     {
-                        FendaTroRoomListOperations.RemoveUserNode(ignoreUser.Username);
-                        FendaTroRoomListOperations.AddUserNode(ignoreUser.ChatroomName, ignoreUser.Username, ignoreUser.CosmeticRole);
+                        FendaTroRoomListOperations.RemoveUserNode(user.Username);
+                        FendaTroRoomListOperations.AddUserNode(user.ChatroomName, user.Username, user.CosmeticRole);
                     }
                 }
             }
@@ -299,9 +295,9 @@ namespace FendaTro
         {
             if (FendaTroNetworkOperations.IsClientConnected() == true)
             {
-                if ((FrmClient.formClient.ChatBox as WebBrowser) != null)
+                if (FrmClient.formClient.ChatBox != null)
                 {
-                    if ((FrmClient.formClient.WebBrowser as Microsoft.Web.WebView2.WinForms.WebView2) != null)
+                    if (FrmClient.formClient.WebBrowser != null)
                     {
                         if (!string.IsNullOrWhiteSpace(roomName))
                         {
@@ -354,15 +350,13 @@ namespace FendaTro
         {
             if (FendaTroSessionManager.IsClientSessionActive() == true)
             {
-                if ((FrmClient.formClient.WebBrowser as Microsoft.Web.WebView2.WinForms.WebView2) != null)
+                if (FrmClient.formClient.WebBrowser != null)
                 {
-                    FendaTroRoomUser currentRoom = FendaTroRoomUser.GetRoomUser(FendaTroSessionManager.ClientUsername);
+                    FendaTroRoomUser roomUser = FendaTroRoomUser.GetRoomUser(FendaTroSessionManager.ClientUsername);
 
-                    if (currentRoom != null)
+                    if (roomUser != null)
                     {
-                        FendaTroRoomUser roomUser = currentRoom;
-
-                        FendaTroUtilityOperations.SafeWebViewNavigate((FrmClient.formClient.WebBrowser as Microsoft.Web.WebView2.WinForms.WebView2), roomUser.ChatroomURL);
+                        FendaTroUtilityOperations.SafeWebViewNavigate(FrmClient.formClient.WebBrowser, roomUser.ChatroomURL);
                     }
                 }
             }

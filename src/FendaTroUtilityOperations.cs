@@ -85,8 +85,6 @@ namespace FendaTro
         {
             if (webBrowser != null)
             {
-                WebView2 wb2 = webBrowser;
-
                 if (!string.IsNullOrWhiteSpace(URL))
                 {
                     // Setting Source can throw, for example before CoreWebView2 is ready, so every
@@ -98,7 +96,7 @@ namespace FendaTro
 
                         if (validURL != null)
                         {
-                            wb2.Source = new Uri(validURL.TrimEnd('/'));
+                            webBrowser.Source = new Uri(validURL.TrimEnd('/'));
                             FendaTroStateOperations.ShowBrowserNavigationState(validURL.TrimEnd('/'));
                         }
                         else
@@ -146,12 +144,10 @@ namespace FendaTro
         public static string ParseSessionToken(List<CoreWebView2Cookie> serviceCookies)
         {
             string SessionToken = null;
-            Control formContent = FrmClient.formClient.WebBrowser;
+            WebView2 wbInstance = FrmClient.formClient.WebBrowser;
 
             if (serviceCookies != null && serviceCookies.Count > 0)
             {
-                WebView2 wbInstance = formContent as WebView2;
-
                 if (wbInstance != null)
                 {
                     foreach (CoreWebView2Cookie cookie in serviceCookies)
@@ -182,19 +178,17 @@ namespace FendaTro
         {
             if (user != null)
             {
-                FendaTroRoomUser sender = user;
-
                 // A name is produced only when the user's current room URL differs from the
                 // target. Both are lowercased, so a case difference alone is the same room.
-                if (!string.IsNullOrWhiteSpace(URL) && !string.IsNullOrWhiteSpace(sender.ChatroomURL) && sender.ChatroomURL.ToLower().TrimEnd('/') != URL.ToLower().TrimEnd('/'))
+                if (!string.IsNullOrWhiteSpace(URL) && !string.IsNullOrWhiteSpace(user.ChatroomURL) && user.ChatroomURL.ToLower().TrimEnd('/') != URL.ToLower().TrimEnd('/'))
                 {
                     string chatroomBase = ExtractBaseNameFromURL(URL.TrimEnd('/'));
                     // Eight Base64 characters come from the first six random bytes of the IV.
-                    string c4SafeB64Substring = WebSafeBase64(Convert.ToBase64String(FendaTroCryptoOperations.GenerateIV()).Substring(0, 8));
+                    string safeB64Substring = WebSafeBase64(Convert.ToBase64String(FendaTroCryptoOperations.GenerateIV()).Substring(0, 8));
 
-                    if (!string.IsNullOrWhiteSpace(c4SafeB64Substring) && !string.IsNullOrWhiteSpace(chatroomBase))
+                    if (!string.IsNullOrWhiteSpace(safeB64Substring) && !string.IsNullOrWhiteSpace(chatroomBase))
                     {
-                        chatroomBase = chatroomBase + "|vpsep|" + c4SafeB64Substring;
+                        chatroomBase = chatroomBase + "|vpsep|" + safeB64Substring;
 
                         if (chatroomBase.Length > 28)
                         {
@@ -401,10 +395,10 @@ namespace FendaTro
         }
         public static bool IsTabSelected(string name)
         {
-            TabControl nc = FrmClient.formClient.TabBox as TabControl;
+            TabControl tabBox = FrmClient.formClient.TabBox;
 
             // A name that is no tab finds null, which is never the selected tab.
-            return (nc != null && !string.IsNullOrWhiteSpace(name) && nc.SelectedTab != null && nc.SelectedTab == nc.TabPages[name]);
+            return (tabBox != null && !string.IsNullOrWhiteSpace(name) && tabBox.SelectedTab != null && tabBox.SelectedTab == tabBox.TabPages[name]);
         }
         public static void RegisterEmoteClickEvents(Control parent)
         {
@@ -425,7 +419,7 @@ namespace FendaTro
         }
         public static void UpdateLogoImage(Bitmap image)
         {
-            PictureBox pbSmallLogo = FrmClient.formClient.SmallLogo as PictureBox;
+            PictureBox pbSmallLogo = FrmClient.formClient.SmallLogo;
 
             if (pbSmallLogo != null)
             {
@@ -434,17 +428,17 @@ namespace FendaTro
         }
         public static byte[] CompressData(string decompressedData)
         {
-            byte[] _decompressedData = Encoding.UTF8.GetBytes(decompressedData);
+            byte[] bytes = Encoding.UTF8.GetBytes(decompressedData);
 
-            using (var _m = new MemoryStream())
+            using (var memoryStream = new MemoryStream())
             {
                 // The GZipStream must be disposed before ToArray so its final block is written.
                 // Reading the MemoryStream earlier would give truncated data.
-                using (var _g = new GZipStream(_m, CompressionMode.Compress))
+                using (var gzipStream = new GZipStream(memoryStream, CompressionMode.Compress))
                 {
-                    _g.Write(_decompressedData, 0, _decompressedData.Length);
+                    gzipStream.Write(bytes, 0, bytes.Length);
                 }
-                return _m.ToArray();
+                return memoryStream.ToArray();
             }
         }
         /// <summary>
@@ -453,17 +447,17 @@ namespace FendaTro
         /// </summary>
         public static string DecompressData(byte[] compressedData)
         {
-            using (var _m = new MemoryStream(compressedData))
+            using (var memoryStream = new MemoryStream(compressedData))
             {
-                using (var _o = new MemoryStream())
+                using (var decompressedStream = new MemoryStream())
                 {
-                    using (var _g = new GZipStream(_m, CompressionMode.Decompress))
+                    using (var gzipStream = new GZipStream(memoryStream, CompressionMode.Decompress))
                     {
-                        _g.CopyTo(_o);
+                        gzipStream.CopyTo(decompressedStream);
                     }
 
-                    byte[] _compressedData = _o.ToArray();
-                    return Encoding.UTF8.GetString(_compressedData);
+                    byte[] bytes = decompressedStream.ToArray();
+                    return Encoding.UTF8.GetString(bytes);
                 }
             }
         }
