@@ -690,7 +690,7 @@ namespace FendaTro
                 }
 
                 // Check how much the user has supplied
-                if (Convert.ToInt32(amount) < 1)
+                if (amountNumber < 1)
                 {
                     FendaTroNotificationOperations.ShowClientNotification("Request Failed",
                         "The amount field must be at least one crown", "error");
@@ -700,7 +700,7 @@ namespace FendaTro
                     return;
                 }
 
-                if (Convert.ToInt32(amount) > 1000000)
+                if (amountNumber > 1000000)
                 {
                     FendaTroNotificationOperations.ShowClientNotification("Request Failed",
                         "The amount field cannot be more than one million crowns", "error");

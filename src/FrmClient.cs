@@ -371,9 +371,9 @@ namespace FendaTro
             FendaTroThemeOperations.ApplyClientTheme();
 
             // Custom ContextMenuStrip Renderers
-            this.BrowserTools.Renderer = new MySR();
-            // The menu bar uses the custom colour table, while the browser toolbar uses MySR to
-            // drop its border.
+            this.BrowserTools.Renderer = new BorderlessToolStripRenderer();
+            // The menu bar uses the custom colour table, while the browser toolbar uses
+            // BorderlessToolStripRenderer to drop its border.
             this.ClientMenuBar.Renderer = new System.Windows.Forms.ToolStripProfessionalRenderer(new ClientProfessionalColors());
         }
 
@@ -687,11 +687,10 @@ namespace FendaTro
         {
             if (FendaTroSessionManager.IsClientSessionActive())
             {
-                var claimedUser = FendaTroRoomListOperations.GetSelectedRoomListUsername();
+                var username = FendaTroRoomListOperations.GetSelectedRoomListUsername();
                 // Nothing happens when no user is selected in the room list.
-                if (claimedUser != null)
+                if (username != null)
                 {
-                    var username = (string)claimedUser;
                     await FendaTroAPIOperations.APIGet(FendaTroEnvironmentManager.API_REQUEST_PROFILE, username);
                 }
             }
@@ -701,10 +700,9 @@ namespace FendaTro
         {
             if (FendaTroSessionManager.IsClientSessionActive())
             {
-                var claimedUser = FendaTroRoomListOperations.GetSelectedRoomListUsername();
-                if (claimedUser != null)
+                var username = FendaTroRoomListOperations.GetSelectedRoomListUsername();
+                if (username != null)
                 {
-                    var username = (string)claimedUser;
                     // The group name is built from both usernames, and the tab is opened with the
                     // "im" tag that Close and TabBox_Click recognise.
                     FendaTroIMOperations.CreateInstantMessageTab(FendaTroIMOperations.CreateInstantMessageGroupName(FendaTroSessionManager.ClientUsername, username), true, "im");
@@ -1015,7 +1013,7 @@ namespace FendaTro
         /// Leaving OnRenderToolStripBorder empty removes the border the system renderer would draw
         /// around the toolbar.
         /// </summary>
-        public class MySR : ToolStripSystemRenderer
+        public class BorderlessToolStripRenderer : ToolStripSystemRenderer
         {
             // No Border Around The ToolStrip
             protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)

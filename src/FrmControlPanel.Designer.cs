@@ -386,7 +386,7 @@ public partial class FrmControlPanel : System.Windows.Forms.Form
             Name = "FrmControlPanel";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "VPlaces > Control Panel";
-            Load += new System.EventHandler(FrmHostOptions_Load);
+            Load += new System.EventHandler(FrmControlPanel_Load);
             TabBroadcast.ResumeLayout(false);
             TabBroadcast.PerformLayout();
             tabHostTools.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace FendaTro
         string selectedUser = string.Empty;
 
         // Form load event
-        private void FrmHostOptions_Load(System.Object sender, System.EventArgs e) {
+        private void FrmControlPanel_Load(System.Object sender, System.EventArgs e) {
             // Set up form elements
             FendaTroThemeOperations.ThemeControls(this);
             // The four columns only appear in Details view.
@@ -124,7 +124,7 @@ namespace FendaTro
         private void lstUsers_MouseDoubleClick(System.Object sender, System.Windows.Forms.MouseEventArgs e) {
             // Select user
             if (lstUsers.SelectedItems.Count > 0 && lstUsers.SelectedItems[0].SubItems.Count > 1) {
-                string clcUser = lstUsers.SelectedItems[0].Text.ToString();
+                string clcUser = lstUsers.SelectedItems[0].Text;
                 // Store selection and display action confirm
                 if (string.IsNullOrWhiteSpace(clcUser) == false) {
                     // The kick button acts on this stored name, not on the list's current

@@ -197,99 +197,99 @@ namespace FendaTro
                         case "official":
 
                             // create new listing item
-                            var items = new ListViewItem(string.Empty, lockImageIndex);
-                            items.SubItems.Add(name);
-                            items.SubItems.Add(chatters);
-                            items.SubItems.Add(owner);
-                            items.SubItems.Add(url);
-                            items.Tag = chatroom;
+                            var officialItem = new ListViewItem(string.Empty, lockImageIndex);
+                            officialItem.SubItems.Add(name);
+                            officialItem.SubItems.Add(chatters);
+                            officialItem.SubItems.Add(owner);
+                            officialItem.SubItems.Add(url);
+                            officialItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstOfficial.Items.Add(items);
+                            formRoomDirectory.lstOfficial.Items.Add(officialItem);
                             break;
 
                         case "community":
 
                             // create new listing item
-                            var items1 = new ListViewItem(string.Empty, lockImageIndex);
-                            items1.SubItems.Add(name);
-                            items1.SubItems.Add(chatters);
-                            items1.SubItems.Add(owner);
-                            items1.SubItems.Add(url);
-                            items1.Tag = chatroom;
+                            var communityItem = new ListViewItem(string.Empty, lockImageIndex);
+                            communityItem.SubItems.Add(name);
+                            communityItem.SubItems.Add(chatters);
+                            communityItem.SubItems.Add(owner);
+                            communityItem.SubItems.Add(url);
+                            communityItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstCommunity.Items.Add(items1);
+                            formRoomDirectory.lstCommunity.Items.Add(communityItem);
                             break;
 
                         case "events":
 
                             // create new listing item
-                            var items2 = new ListViewItem(string.Empty, lockImageIndex);
-                            items2.SubItems.Add(name);
-                            items2.SubItems.Add(chatters);
-                            items2.SubItems.Add(owner);
-                            items2.SubItems.Add(url);
-                            items2.Tag = chatroom;
+                            var eventItem = new ListViewItem(string.Empty, lockImageIndex);
+                            eventItem.SubItems.Add(name);
+                            eventItem.SubItems.Add(chatters);
+                            eventItem.SubItems.Add(owner);
+                            eventItem.SubItems.Add(url);
+                            eventItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstEvents.Items.Add(items2);
+                            formRoomDirectory.lstEvents.Items.Add(eventItem);
                             break;
 
                         case "games":
 
                             // create new listing item
-                            var items3 = new ListViewItem(string.Empty, lockImageIndex);
-                            items3.SubItems.Add(name);
-                            items3.SubItems.Add(chatters);
-                            items3.SubItems.Add(owner);
-                            items3.SubItems.Add(url);
-                            items3.Tag = chatroom;
+                            var gameItem = new ListViewItem(string.Empty, lockImageIndex);
+                            gameItem.SubItems.Add(name);
+                            gameItem.SubItems.Add(chatters);
+                            gameItem.SubItems.Add(owner);
+                            gameItem.SubItems.Add(url);
+                            gameItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstGames.Items.Add(items3);
+                            formRoomDirectory.lstGames.Items.Add(gameItem);
                             break;
 
                         case "shops":
 
                             // create new listing item
-                            var items4 = new ListViewItem(string.Empty, lockImageIndex);
-                            items4.SubItems.Add(name);
-                            items4.SubItems.Add(chatters);
-                            items4.SubItems.Add(owner);
-                            items4.SubItems.Add(url);
-                            items4.Tag = chatroom;
+                            var shopItem = new ListViewItem(string.Empty, lockImageIndex);
+                            shopItem.SubItems.Add(name);
+                            shopItem.SubItems.Add(chatters);
+                            shopItem.SubItems.Add(owner);
+                            shopItem.SubItems.Add(url);
+                            shopItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstShops.Items.Add(items4);
+                            formRoomDirectory.lstShops.Items.Add(shopItem);
                             break;
 
                         case "temporary":
 
                             // create new listing item
-                            var items5 = new ListViewItem(string.Empty, lockImageIndex);
-                            items5.SubItems.Add(name);
-                            items5.SubItems.Add(chatters);
-                            items5.SubItems.Add(owner);
-                            items5.SubItems.Add(url);
-                            items5.Tag = chatroom;
+                            var temporaryItem = new ListViewItem(string.Empty, lockImageIndex);
+                            temporaryItem.SubItems.Add(name);
+                            temporaryItem.SubItems.Add(chatters);
+                            temporaryItem.SubItems.Add(owner);
+                            temporaryItem.SubItems.Add(url);
+                            temporaryItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstTemp.Items.Add(items5);
+                            formRoomDirectory.lstTemp.Items.Add(temporaryItem);
                             break;
 
                         case "favorites":
 
                             // create new listing item
-                            var items6 = new ListViewItem(string.Empty, lockImageIndex);
-                            items6.SubItems.Add(name);
-                            items6.SubItems.Add(chatters);
-                            items6.SubItems.Add(owner);
-                            items6.SubItems.Add(url);
-                            items6.Tag = chatroom;
+                            var favoriteItem = new ListViewItem(string.Empty, lockImageIndex);
+                            favoriteItem.SubItems.Add(name);
+                            favoriteItem.SubItems.Add(chatters);
+                            favoriteItem.SubItems.Add(owner);
+                            favoriteItem.SubItems.Add(url);
+                            favoriteItem.Tag = chatroom;
 
                             // add item to list
-                            formRoomDirectory.lstFavorites.Items.Add(items6);
+                            formRoomDirectory.lstFavorites.Items.Add(favoriteItem);
                             break;
                     }
 
@@ -354,15 +354,15 @@ namespace FendaTro
                     }
 
                     // create new listing item
-                    var items = new ListViewItem(string.Empty, lockImageIndex);
-                    items.SubItems.Add(name);
-                    items.SubItems.Add(chatters);
-                    items.SubItems.Add(owner);
-                    items.SubItems.Add(url);
-                    items.Tag = chatroom;
+                    var item = new ListViewItem(string.Empty, lockImageIndex);
+                    item.SubItems.Add(name);
+                    item.SubItems.Add(chatters);
+                    item.SubItems.Add(owner);
+                    item.SubItems.Add(url);
+                    item.Tag = chatroom;
 
                     // add item to list
-                    formRoomDirectory.lstFavorites.Items.Add(items);
+                    formRoomDirectory.lstFavorites.Items.Add(item);
 
                     // set item for listing
                     formRoomDirectory.lstFavorites.ListViewItemSorter = new ListViewItemComparer(2, SortOrder.Descending);

@@ -145,7 +145,7 @@ namespace FendaTro
             this.LblRoomListBackcolor = new System.Windows.Forms.Label();
             this.TxtRoomListBackColor = new System.Windows.Forms.TextBox();
             this.ButtonRoomList = new System.Windows.Forms.Button();
-            this.LblChatInputBacks = new System.Windows.Forms.Label();
+            this.LblChatWindow = new System.Windows.Forms.Label();
             this.TxtChatWindowBackColor = new System.Windows.Forms.TextBox();
             this.ButtonChatWindow = new System.Windows.Forms.Button();
             this.ComboPresets = new System.Windows.Forms.ComboBox();
@@ -402,7 +402,7 @@ namespace FendaTro
             this.ChkIndicators.TabIndex = 7;
             this.ChkIndicators.Text = "Show typing indicators";
             this.ChkIndicators.UseVisualStyleBackColor = true;
-            this.ChkIndicators.CheckedChanged += new System.EventHandler(this.ChkIndicators_CheckedChanged_1);
+            this.ChkIndicators.CheckedChanged += new System.EventHandler(this.ChkIndicators_CheckedChanged);
             // 
             // ChkShowObNotifications
             // 
@@ -1409,7 +1409,7 @@ namespace FendaTro
             this.BGBox.Controls.Add(this.LblRoomListBackcolor);
             this.BGBox.Controls.Add(this.TxtRoomListBackColor);
             this.BGBox.Controls.Add(this.ButtonRoomList);
-            this.BGBox.Controls.Add(this.LblChatInputBacks);
+            this.BGBox.Controls.Add(this.LblChatWindow);
             this.BGBox.Controls.Add(this.TxtChatWindowBackColor);
             this.BGBox.Controls.Add(this.ButtonChatWindow);
             this.BGBox.Location = new System.Drawing.Point(3, 63);
@@ -1668,15 +1668,15 @@ namespace FendaTro
             this.ButtonRoomList.UseVisualStyleBackColor = true;
             this.ButtonRoomList.Click += new System.EventHandler(this.ButtonRoomList_Click);
             // 
-            // LblChatInputBacks
+            // LblChatWindow
             // 
-            this.LblChatInputBacks.AutoSize = true;
-            this.LblChatInputBacks.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.LblChatInputBacks.Location = new System.Drawing.Point(12, 86);
-            this.LblChatInputBacks.Name = "LblChatInputBacks";
-            this.LblChatInputBacks.Size = new System.Drawing.Size(98, 20);
-            this.LblChatInputBacks.TabIndex = 44;
-            this.LblChatInputBacks.Text = "Chat Window";
+            this.LblChatWindow.AutoSize = true;
+            this.LblChatWindow.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LblChatWindow.Location = new System.Drawing.Point(12, 86);
+            this.LblChatWindow.Name = "LblChatWindow";
+            this.LblChatWindow.Size = new System.Drawing.Size(98, 20);
+            this.LblChatWindow.TabIndex = 44;
+            this.LblChatWindow.Text = "Chat Window";
             // 
             // TxtChatWindowBackColor
             // 
@@ -1869,7 +1869,7 @@ namespace FendaTro
         private System.Windows.Forms.TextBox TxtRoomListBackColor;
         private System.Windows.Forms.Label LblRoomListBackcolor;
         private System.Windows.Forms.TextBox TxtChatWindowBackColor;
-        private System.Windows.Forms.Label LblChatInputBacks;
+        private System.Windows.Forms.Label LblChatWindow;
         private System.Windows.Forms.TextBox TxtPrimaryBackColor;
         private System.Windows.Forms.Label LblPrimary;
         private System.Windows.Forms.Button ButtonApplyTheme;

@@ -107,7 +107,7 @@ namespace FendaTro
         private void SetTextBoxColorFromPalette(TextBox textBox)
         {
             // The dialog always opens on red rather than on the box's current colour.
-            ColorDialog ColorDialog = new ColorDialog
+            ColorDialog colorDialog = new ColorDialog
             {
                 AllowFullOpen = true,
                 AnyColor = true,
@@ -117,9 +117,9 @@ namespace FendaTro
 
             // On Cancel the text box and its preview stay unchanged. The value is stored only when
             // Apply Custom Theme is pressed.
-            if (ColorDialog.ShowDialog() == DialogResult.OK)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                int argb = ColorDialog.Color.ToArgb();
+                int argb = colorDialog.Color.ToArgb();
                 // The mask drops the alpha byte so the text always holds six hex digits. For
                 // example, Color.Red gives ToArgb() 0xFFFF0000, the mask leaves 0xFF0000, and the
                 // box shows "#FF0000".
@@ -127,7 +127,7 @@ namespace FendaTro
                 textBox.Text = "#" + HexStringValue;
                 // The preview uses the picked colour, including its alpha, while the text keeps
                 // only RGB.
-                textBox.BackColor = ColorDialog.Color;
+                textBox.BackColor = colorDialog.Color;
             }
         }
 
@@ -313,7 +313,7 @@ namespace FendaTro
         }
 
         // Event handler for checking/unchecking the show typing indicators option
-        private void ChkIndicators_CheckedChanged_1(object sender, EventArgs e)
+        private void ChkIndicators_CheckedChanged(object sender, EventArgs e)
         {
             // This only acts when indicators are switched off during an active session. Turning
             // them back on does nothing here.

@@ -21,10 +21,10 @@ namespace FendaTro
             // Apply theme
             FendaTroThemeOperations.ThemeControls(this);
             // Set up elements
-            AcceptButton = (IButtonControl)BtnOK;
+            AcceptButton = BtnOK;
             // Enter triggers OK and Escape triggers Cancel. The DialogResult values close the
             // dialog with that result.
-            CancelButton = (IButtonControl)BtnCancel;
+            CancelButton = BtnCancel;
             BtnOK.DialogResult = DialogResult.OK;
             BtnCancel.DialogResult = DialogResult.Cancel;
         }
