@@ -124,13 +124,13 @@ namespace FendaTro
         private void lstUsers_MouseDoubleClick(System.Object sender, System.Windows.Forms.MouseEventArgs e) {
             // Select user
             if (lstUsers.SelectedItems.Count > 0 && lstUsers.SelectedItems[0].SubItems.Count > 1) {
-                string clcUser = lstUsers.SelectedItems[0].Text;
+                string clickedUser = lstUsers.SelectedItems[0].Text;
                 // Store selection and display action confirm
-                if (string.IsNullOrWhiteSpace(clcUser) == false) {
+                if (string.IsNullOrWhiteSpace(clickedUser) == false) {
                     // The kick button acts on this stored name, not on the list's current
                     // selection.
-                    selectedUser = clcUser;
-                    formControlPanel.SearchResults.Text = clcUser + " is selected and ready to be actioned";
+                    selectedUser = clickedUser;
+                    formControlPanel.SearchResults.Text = clickedUser + " is selected and ready to be actioned";
                 }
             }
         }
