@@ -230,9 +230,23 @@ namespace FendaTro
             }
 
             clientRoomUserInfo.Avatar.LoadAsync(FendaTroEnvironmentManager.SERVICE_DOMAIN + avatar);
+
+            // The loaded image is in place, so a box that Smart Scaling left stretched takes its
+            // own size, as a new avatar does; a hooked one keeps the hook size.
+            if (!clientRoomUserInfo.IsHooked && clientRoomUserInfo.Avatar.Image != null)
+            {
+                clientRoomUserInfo.Avatar.Size = clientRoomUserInfo.Avatar.Image.Size;
+            }
+
             // WaitOnLoad is true, so the new image is in place here. Mono raises no LoadCompleted
             // for such a load, so the handler's work (Tag, ignore picture, position) is done now.
             Avatar_LoadCompleted(clientRoomUserInfo.Avatar, null);
+
+            // With Smart Scaling on, the box is scaled from the new image kept in Tag.
+            if (Properties.Settings.Default.EnableSmartScaling)
+            {
+                SmartScale();
+            }
 
             FendaTroUtilityOperations.ShowProfileAvatar(username, avatar);
         }

@@ -177,10 +177,29 @@ namespace FendaTro.Tests
                 ClientFixture.UI(() => Item("ClientMenuBar", "AvatarShow").PerformClick());
                 Assert.True(ClientFixture.UI(() => FendaTroRoomUser.GetRoomUser(ClientFixture.Username).Avatar.Visible));
 
+                using Peer bob = Peer.SignIn("bob");
+                bob.Join(RoomTests.Url("/room/official/help-desk"));
+                Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob")?.Avatar.Tag != null));
                 bool smart = Settings.EnableSmartScaling;
                 ClientFixture.UI(() => FrmClient.formClient.AvatarSmartScale.PerformClick());
                 Assert.Equal((!smart, !smart), (Settings.EnableSmartScaling, ClientFixture.UI(() => FrmClient.formClient.AvatarSmartScale.Checked)));
                 ClientFixture.UI(() => FrmClient.formClient.AvatarSmartScale.PerformClick());
+                Assert.Equal(smart, Settings.EnableSmartScaling);
+
+                // A picture changed after scaling was used gets its own size with scaling off, and its scaled size with it on.
+                foreach ((string path, Size size) in new[] { ("/images/products/roles/staff.png", new Size(16, 16)), ("/images/avatars/default.png", new Size(48, 64)) })
+                {
+                    bob.Send("vpchat_request_avatar_image_update", new { avatar_path = path });
+                    Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob").Avatar.ImageLocation == RoomTests.Url(path)));
+                    Size expected = ClientFixture.UI(() =>
+                    {
+                        Control browser = FrmClient.formClient.WebBrowser;
+                        double factor = !Settings.EnableSmartScaling ? 1 : Math.Min((double)browser.Width / FendaTroEnvironmentManager.CLIENT_DEFAULT_BROWSER_WIDTH, (double)browser.Height / FendaTroEnvironmentManager.CLIENT_DEFAULT_BROWSER_HEIGHT);
+                        return new Size((int)Math.Round(size.Width * factor), (int)Math.Round(size.Height * factor));
+                    });
+                    Assert.Equal(expected, ClientFixture.UI(() => FendaTroRoomUser.GetRoomUser("bob").Avatar.Size));
+                    ClientFixture.UI(() => FrmClient.formClient.AvatarSmartScale.PerformClick());
+                }
                 Assert.Equal(smart, Settings.EnableSmartScaling);
             }
             finally
