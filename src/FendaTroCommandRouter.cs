@@ -714,10 +714,11 @@ namespace FendaTro
             bool state = jResponseParameters.Value<bool>("state");
             FendaTroRoomUser roomUser = FendaTroRoomUser.GetRoomUser(username);
 
-            if (state)
+            // A reply for a name already held changes nothing.
+            if (state && !FendaTroSessionManager.ClientIgnoreList.Contains(username))
             {
                 // This reply is the only place a name is added (Settings and the avatar menu just
-                // ask the server), so List.Remove below takes it out again.
+                // ask the server), and only once, so List.Remove below takes it out again.
                 FendaTroSessionManager.ClientIgnoreList.Add(username);
 
                 if (roomUser != null)

@@ -179,12 +179,12 @@ namespace FendaTro.Tests
             Assert.True(InLobby());
         }
 
-        /// <summary>Waits until bob is held once as ignored (or not at all), his list entry has the colour and his avatar the picture to match.</summary>
+        /// <summary>Waits until bob is held once as ignored (or not at all), his list entry has the colour and his avatar the picture to match, at his own picture's size.</summary>
         private static void AssertIgnored(bool ignored, string step) => Assert.True(ClientFixture.WaitFor(() =>
         {
             PictureBox avatar = FendaTroRoomUser.GetRoomUser("bob").Avatar;
             string color = ignored ? global::FendaTro.Properties.Settings.Default.IgnoreColor : global::FendaTro.Properties.Settings.Default.RemoteClientColor;
-            return FendaTroSessionManager.ClientIgnoreList.Count(name => name == "bob") == (ignored ? 1 : 0) && (avatar.Image == avatar.Tag) != ignored
+            return FendaTroSessionManager.ClientIgnoreList.Count(name => name == "bob") == (ignored ? 1 : 0) && (avatar.Image == avatar.Tag) != ignored && avatar.Size == ((Image)avatar.Tag).Size
                 && FrmClient.formClient.LstRoomList.Nodes["Observing"].Nodes["bob"]?.ForeColor == ColorTranslator.FromHtml(color);
         }), step + " did not take effect");
 
@@ -207,21 +207,21 @@ namespace FendaTro.Tests
             AvatarMenu("Unignore");
             AssertIgnored(false, "Unignore");
 
-            // Settings > Ignores > Ignore User asks for the name; the avatar menu then unignores.
-            ClientFixture.UI(() =>
+            // Settings > Ignores > Ignore User asks for the name, entered twice; one Unignore from the avatar menu then unignores.
+            FrmSettings settings = ClientFixture.UI(() => SettingsTests.Open());
+            ClientFixture.UI(() => ((TabControl)settings.Controls.Find("SettingsTabBox", true)[0]).SelectedTab = (TabPage)settings.Controls.Find("IgnoreTab", true)[0]);
+            for (int entered = 0; entered < 2; entered++)
             {
-                FrmSettings settings = SettingsTests.Open();
-                ((TabControl)settings.Controls.Find("SettingsTabBox", true)[0]).SelectedTab = (TabPage)settings.Controls.Find("IgnoreTab", true)[0];
-                settings.BeginInvoke(new Action(() => ((Button)settings.Controls.Find("ButtonAddIgnoredUser", true)[0]).PerformClick()));
-            });
-            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmUserInput>().Any(form => form.Visible)), "Ignore User asked nothing");
-            ClientFixture.UI(() =>
-            {
-                FrmUserInput input = Application.OpenForms.OfType<FrmUserInput>().Single();
-                input.TxtInput.Text = "bob";
-                ((Button)input.AcceptButton).PerformClick();
-            });
-            AssertIgnored(true, "Ignore User");
+                ClientFixture.UI(() => settings.BeginInvoke(new Action(() => ((Button)settings.Controls.Find("ButtonAddIgnoredUser", true)[0]).PerformClick())));
+                Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmUserInput>().Any(form => form.Visible)), "Ignore User asked nothing");
+                ClientFixture.UI(() =>
+                {
+                    FrmUserInput input = Application.OpenForms.OfType<FrmUserInput>().Single();
+                    input.TxtInput.Text = "bob";
+                    ((Button)input.AcceptButton).PerformClick();
+                });
+                AssertIgnored(true, "Ignore User");
+            }
             ClientFixture.UI(() => Application.OpenForms.OfType<FrmSettings>().Single().Close());
             AvatarMenu("Unignore");
             AssertIgnored(false, "Unignore after Ignore User");
