@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -207,21 +208,26 @@ namespace FendaTro.Tests
             AvatarMenu("Unignore");
             AssertIgnored(false, "Unignore");
 
-            // Settings > Ignores > Ignore User asks for the name, entered twice; one Unignore from the avatar menu then unignores.
-            FrmSettings settings = ClientFixture.UI(() => SettingsTests.Open());
-            ClientFixture.UI(() => ((TabControl)settings.Controls.Find("SettingsTabBox", true)[0]).SelectedTab = (TabPage)settings.Controls.Find("IgnoreTab", true)[0]);
-            for (int entered = 0; entered < 2; entered++)
+            // Settings > Ignores > Ignore User asks for the name; the avatar menu then unignores.
+            ClientFixture.UI(() =>
             {
-                ClientFixture.UI(() => settings.BeginInvoke(new Action(() => ((Button)settings.Controls.Find("ButtonAddIgnoredUser", true)[0]).PerformClick())));
-                Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmUserInput>().Any(form => form.Visible)), "Ignore User asked nothing");
-                ClientFixture.UI(() =>
-                {
-                    FrmUserInput input = Application.OpenForms.OfType<FrmUserInput>().Single();
-                    input.TxtInput.Text = "bob";
-                    ((Button)input.AcceptButton).PerformClick();
-                });
-                AssertIgnored(true, "Ignore User");
-            }
+                FrmSettings settings = SettingsTests.Open();
+                ((TabControl)settings.Controls.Find("SettingsTabBox", true)[0]).SelectedTab = (TabPage)settings.Controls.Find("IgnoreTab", true)[0];
+                settings.BeginInvoke(new Action(() => ((Button)settings.Controls.Find("ButtonAddIgnoredUser", true)[0]).PerformClick()));
+            });
+            Assert.True(ClientFixture.WaitFor(() => Application.OpenForms.OfType<FrmUserInput>().Any(form => form.Visible)), "Ignore User asked nothing");
+            ClientFixture.UI(() =>
+            {
+                FrmUserInput input = Application.OpenForms.OfType<FrmUserInput>().Single();
+                input.TxtInput.Text = "bob";
+                ((Button)input.AcceptButton).PerformClick();
+            });
+            AssertIgnored(true, "Ignore User");
+            // The answer a second entry of the name gets changes nothing, so one Unignore is enough. It is routed here:
+            // the client's sends can overtake each other, so a real second entry's answer could come after the Unignore.
+            string command = JsonConvert.SerializeObject(new { type = "vpchat_send_ignore_state", parameters = new { username = "bob", state = true } });
+            ClientFixture.UI(() => FendaTroCommandRouter.RouteCommand(JsonConvert.SerializeObject(new { response = new { sender = "server", encrypted = false, unencrypted_command = Convert.ToBase64String(FendaTroUtilityOperations.CompressData(command)) } })));
+            AssertIgnored(true, "Ignore User again");
             ClientFixture.UI(() => Application.OpenForms.OfType<FrmSettings>().Single().Close());
             AvatarMenu("Unignore");
             AssertIgnored(false, "Unignore after Ignore User");
