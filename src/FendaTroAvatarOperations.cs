@@ -197,6 +197,10 @@ namespace FendaTro
                     remoteAvatar.Tag = remoteAvatar.Image;
                 }
 
+                // WaitOnLoad is true and Mono raises no LoadCompleted for such a load, so the
+                // handler's work (ignore picture for an ignored user) is done now, after Tag is set.
+                Avatar_LoadCompleted(remoteAvatar, null);
+
                 return remoteAvatar;
             }
         }
