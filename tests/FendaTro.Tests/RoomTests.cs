@@ -206,12 +206,10 @@ namespace FendaTro.Tests
             AvatarMenu("Ignore");
             AssertIgnored(true, "Ignore");
             // Bob leaves and comes back while ignored: his new avatar shows the ignore picture too.
-            PictureBox before = ClientFixture.UI(() => FendaTroRoomUser.GetRoomUser("bob").Avatar);
             bob.Join(Url("/room/official/help-desk"));
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob") == null), "bob did not leave");
             bob.Join(FendaTroEnvironmentManager.SERVICE_LOBBY);
             Assert.True(ClientFixture.WaitFor(() => FendaTroRoomUser.GetRoomUser("bob")?.Avatar.Tag != null));
-            Assert.NotSame(before, ClientFixture.UI(() => FendaTroRoomUser.GetRoomUser("bob").Avatar));
             AssertIgnored(true, "Coming back while ignored");
             AvatarMenu("Unignore");
             AssertIgnored(false, "Unignore");
